@@ -10,7 +10,6 @@ using System.Net.Sockets;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Xml.Linq;
-using Group_W;
 
 namespace LDProgrammer
 {

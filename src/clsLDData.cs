@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+
+namespace LDProgrammer
+{
+    /// <summary>
+    /// One ladder logic. Nodes keep it as a BinaryFormatter image.
+    /// </summary>
+    [Serializable]
+    public class clsLDData
+    {
+        public string Name = "";
+        public DateTime created_date;
+        public DateTime build_date;
+        public int logic_size;
+        public string writer_name = "";
+        public List<lien_parmeter> Logic_param = new List<lien_parmeter>();
+        public string[] Comment_T = new string[64];
+        public string[] Comment_C = new string[64];
+        public string[] Comment_PC = new string[16];
+    }
+
+    /// <summary>
+    /// One rung; index 9 is the output.
+    /// </summary>
+    [Serializable]
+    public class lien_parmeter
+    {
+        public block_parm[] lien_parm = new block_parm[10];
+    }
+
+    [Serializable]
+    public class block_parm
+    {
+        public clsItemList.Func mode;
+        public string label = "";
+        public string label2 = "";
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace LDProgrammer
+{
+    public class clsZip
+    {
+        public static bool Decompression(string zip, string file, string password) { return false; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace LDProgrammer
+{
+    public class clstcp_com
+    {
+        public clstcp_com(string ip) { }
+        public bool Connect() { return false; }
+        public bool Closed() { return true; }
+        public byte[] Read_Parameter_All(int block) { return null; }
+        public bool Write_Parameter_All(int block, byte[] data) { return false; }
+        public void Reset() { }
+        public bool Read_Parameter_Single(int od, ushort sub, int size, out ulong value) { value = 0; return false; }
+        public bool Write_Parameter_Single(int od, int sub, int size, ulong value) { return false; }
+        public bool Read_Heder_Information(out string logic_name, out DateTime build_time) { logic_name = ""; build_time = DateTime.MinValue; return false; }
+        public bool Read_MAC_Address(out byte[] mac) { mac = null; return false; }
+        public bool Read_Zip_Information(out string name, out DateTime time, out int size) { name = ""; time = DateTime.MinValue; size = 0; return false; }
+        public byte[] Read_Zip(short index) { return null; }
+        public bool Change_Firmware_Mode(byte mode) { return false; }
+        public bool Remove_Firmware_Data(byte mode) { return false; }
+        public bool Send_Binary_Info(byte mode, byte[] data) { return false; }
+        public bool Write_Binary_Data(byte mode, byte[] data, int block_no) { return false; }
+        public bool Binary_Send_Complete(byte mode) { return false; }
+        public bool Binary_Update(byte mode) { return false; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace LDProgrammer
+{
+    public partial class frmWriteAll : Form
+    {
+        public frmWriteAll(clsshare share) { }
+    }
+}
