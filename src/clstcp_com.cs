@@ -16,6 +16,9 @@ namespace LDProgrammer
         public bool Read_MAC_Address(out byte[] mac) { mac = null; return false; }
         public bool Read_Zip_Information(out string name, out DateTime time, out int size) { name = ""; time = DateTime.MinValue; size = 0; return false; }
         public byte[] Read_Zip(short index) { return null; }
+        public bool Write_Heder_Information(string logic_name, DateTime build_time) { return false; }
+        public bool Write_Zip_Information(string name, DateTime time, int size) { return false; }
+        public bool Write_Zip(short index, byte[] data) { return false; }
         public bool Change_Firmware_Mode(byte mode) { return false; }
         public bool Remove_Firmware_Data(byte mode) { return false; }
         public bool Send_Binary_Info(byte mode, byte[] data) { return false; }
