@@ -2,6 +2,18 @@ using System;
 
 namespace LDProgrammer
 {
+    /// <summary>
+    /// One TCP connection to an IB-E node (its IP address, port = App.config setting DevicePort).
+    ///
+    /// Wire format: every request and every reply is one frame,
+    ///   [command:1][status:1][length:2, big-endian][data:length]
+    /// The request's status byte is 0. The reply repeats the command; status 0 is OK, anything else
+    /// NG (the reply then carries no data). Multi-byte values in data are big-endian.
+    ///
+    /// Commands 0x40-0x4F are the firmware download commands:
+    ///   0x40 Change_Firmware_Mode, 0x41 Remove_Firmware_Data, 0x42 Send_Binary_Info,
+    ///   0x43 Write_Binary_Data, 0x44 Binary_Send_Complete, 0x45 Binary_Update.
+    /// </summary>
     public class clstcp_com
     {
         public clstcp_com(string ip) { }
