@@ -27,6 +27,14 @@ namespace LDProgrammer
     public class lien_parmeter
     {
         public block_parm[] lien_parm = new block_parm[10];
+
+        public lien_parmeter()
+        {
+            for (int i = 0; i < lien_parm.Length; i++)
+            {
+                lien_parm[i] = new block_parm();
+            }
+        }
     }
 
     [Serializable]
