@@ -78,6 +78,46 @@ namespace LDProgrammer
             return false;
         }
 
+        string shown_text = "";
+
+        /// <summary>
+        /// Selecting from code, with the mouse or with the keyboard changes the text and raises
+        /// TextChanged, as on Windows (frmProperty follows motor type and gear stage through
+        /// TextChanged). Mono's ComboBox does not raise it for a drop-down list; a selection that
+        /// only moves because Items changed raises nothing on either.
+        /// </summary>
+        public new int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value; Text_Changed(); }
+        }
+
+        public new object SelectedItem
+        {
+            get { return base.SelectedItem; }
+            set { base.SelectedItem = value; Text_Changed(); }
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            base.OnSelectionChangeCommitted(e);
+            Text_Changed();
+        }
+
+        void Text_Changed()
+        {
+            if (Text != shown_text)
+            {
+                OnTextChanged(EventArgs.Empty);
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            shown_text = Text;
+            base.OnTextChanged(e);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (read_only)
@@ -87,6 +127,7 @@ namespace LDProgrammer
                 return;
             }
             base.OnKeyDown(e);
+            Text_Changed();
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -97,6 +138,7 @@ namespace LDProgrammer
                 return;
             }
             base.OnKeyPress(e);
+            Text_Changed();
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -111,6 +153,7 @@ namespace LDProgrammer
                 return;
             }
             base.OnMouseWheel(e);
+            Text_Changed();
         }
 
         protected override void OnDropDown(EventArgs e)
