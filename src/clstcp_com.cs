@@ -15,7 +15,8 @@ namespace LDProgrammer
     /// Strings are UTF-8; a time is DateTime.Ticks as 8 bytes.
     ///
     /// Commands (request data -> reply data):
-    ///   0x01 Read_Parameter_All      [block:1] -> the block's bytes (NG when never written)
+    ///   0x01 Read_Parameter_All      [block:1] -> the block's bytes (NG when never written);
+    ///                                the method returns the whole reply frame, header included
     ///   0x02 Write_Parameter_All     [block:1][bytes] -> none (block 1, 2, or 7 = what block 3 reads)
     ///   0x03 Reset                   none -> none
     ///   0x10 Read_Parameter_Single   [od:1][sub:1][size:1] -> [value:size]

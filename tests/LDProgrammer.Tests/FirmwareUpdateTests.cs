@@ -32,7 +32,6 @@ namespace LDProgrammer.Tests
 
         public void Dispose()
         {
-            form?.Close();
             main.Close();
             main.Dispose();
             nodes.ForEach(n => n.Stop());
@@ -81,21 +80,43 @@ namespace LDProgrammer.Tests
         static byte[] A(string s) => Encoding.ASCII.GetBytes(s);
         static readonly byte[] MotorSignature = { 0x52, 0xFF, 0xC6, 0x38, 0xFF, 0xC6, 0x43 };
 
-        /// <summary>Opens the window from the main window's menu and runs Discovery.</summary>
-        void OpenAndDiscover()
+        /// <summary>
+        /// Opens the window from the main window's menu (a modal dialog) and runs body in it, with
+        /// w answering the message boxes and file dialogs; closes the window after.
+        /// </summary>
+        void Run(DialogWatcher w, Action body)
         {
+            Exception error = null;
+            var start = new System.Windows.Forms.Timer { Interval = 50 };
+            start.Tick += (s, e) =>
+            {
+                form = Application.OpenForms.OfType<frmFirmwareUpdate>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                start.Stop();
+                try
+                {
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                DialogWatcher.WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1").IsBusy, 200000);
+                form.Close();
+            };
             main.Show();
-            var item = typeof(frmMain).GetField("firmwareUpdateToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(main) as ToolStripMenuItem;
-            if (item != null)
+            start.Start();
+            Get<ToolStripMenuItem>(main, "firmwareUpdateToolStripMenuItem").PerformClick();
+            start.Dispose();
+            if (error != null)
             {
-                item.PerformClick();
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
             }
-            else
-            {
-                main.IsMdiContainer = true;
-                new frmFirmwareUpdate { MdiParent = main }.Show();
-            }
-            form = main.MdiChildren.OfType<frmFirmwareUpdate>().Single();
+        }
+
+        /// <summary>Runs Discovery from 127.0.0.1 and selects the network of the nodes.</summary>
+        void Discover()
+        {
             Assert.Equal("127.0.0.1", Get<ComboBox>(form, "cmbox_GatewayIpAddress").Text);
             Get<Button>(form, "btn_Discovery").PerformClick();
             int[] hosts = nodes.Select(n => int.Parse(n.Address.Split('.')[3])).ToArray();
@@ -106,18 +127,15 @@ namespace LDProgrammer.Tests
             list.SelectedIndex = 0;
         }
 
-        int tries;
         void Choose(DialogWatcher w, string button, string file)
         {
-            // Mono's own file dialog: type the path and press Open
+            // Mono's own file dialog, opened in the files' folder: type the name and press Open
+            Get<OpenFileDialog>(form, "openFileDialog1").InitialDirectory = dir;
             w.OnForm = f =>
             {
-                File.AppendAllText("/tmp/fwdbg.txt", "in\n");
-                f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text != "bin file").Text = file;
-                File.AppendAllText("/tmp/fwdbg.txt", "set\n");
+                if (f is frmFirmwareUpdate) return null;
+                f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text != "bin file").Text = Path.GetFileName(file);
                 f.Controls.OfType<Button>().Single(c => c.Text == "Open").PerformClick();
-                File.AppendAllText("/tmp/fwdbg.txt", "DBG " + f.Visible + " " + f.DialogResult + " " + string.Join("|", w.Messages) + "\n");
-                if (++tries > 5) return DialogResult.Cancel;
                 return null;
             };
             Get<Button>(form, button).PerformClick();
@@ -129,39 +147,54 @@ namespace LDProgrammer.Tests
             DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."), timeoutMs);
         }
 
+        static void Click(Label cell)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void Discovery_FillsNetworkListAndGrid()
         {
             Node(11);
             Node(12);
-            OpenAndDiscover();
-
-            Assert.Equal("127.0.0.xx", Get<ComboBox>(form, "comboBox_iplist").Text);
-            Assert.Equal(Color.CornflowerBlue, Cell(11).BackColor);
-            Assert.Equal(Color.CornflowerBlue, Cell(12).BackColor);
-            Assert.Equal(Color.DarkGray, Cell(13).BackColor);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Cell(12), new object[] { EventArgs.Empty });
-            Assert.Equal(Color.White, Cell(12).BackColor);
+            using (var w = new DialogWatcher())
+            {
+                Run(w, () =>
+                {
+                    Discover();
+                    Assert.Equal("127.0.0.xx", Get<ComboBox>(form, "comboBox_iplist").Text);
+                    Assert.Equal(Color.CornflowerBlue, Cell(11).BackColor);
+                    Assert.Equal(Color.CornflowerBlue, Cell(12).BackColor);
+                    Assert.Equal(Color.DarkGray, Cell(13).BackColor);
+                    Click(Cell(12));
+                    Assert.Equal(Color.White, Cell(12).BackColor);
+                    Click(Cell(13));
+                    Assert.Equal(Color.DarkGray, Cell(13).BackColor);
+                });
+            }
         }
 
         [Fact]
         public void ChooseFile_TakesFilesWithTheModelsMarks()
         {
             Node(11);
-            OpenAndDiscover();
             using (var w = new DialogWatcher())
             {
-                string control = Image("control.bin", 1300, A("IB-E01"), A("VER_1B"));
-                Choose(w, "button_nxp_file", control);
-                Assert.Equal(control, Get<TextBox>(form, "textBox_nxp").Text);
-                Assert.Equal("VER_1B", Get<Button>(form, "button_nxp_uppdate").Tag);
-                Assert.True(Get<Button>(form, "button_nxp_uppdate").Enabled);
+                Run(w, () =>
+                {
+                    Discover();
+                    string control = Image("control.bin", 1300, A("IB-E01"), A("VER_1B"));
+                    Choose(w, "button_nxp_file", control);
+                    Assert.Equal(control, Get<TextBox>(form, "textBox_nxp").Text);
+                    Assert.Equal("VER_1B", Get<Button>(form, "button_nxp_uppdate").Tag);
+                    Assert.True(Get<Button>(form, "button_nxp_uppdate").Enabled);
 
-                string motor = Image("motor.bin", 1300, MotorSignature, A("Ver_9B000102"));
-                Choose(w, "button_r8_file", motor);
-                Assert.Equal(motor, Get<TextBox>(form, "textBox_r8").Text);
-                Assert.Equal("Ver_9B", Get<Button>(form, "button_r8_update").Tag);
-                Assert.Empty(w.Messages);
+                    string motor = Image("motor.bin", 1300, MotorSignature, A("Ver_9B000102"));
+                    Choose(w, "button_r8_file", motor);
+                    Assert.Equal(motor, Get<TextBox>(form, "textBox_r8").Text);
+                    Assert.Equal("Ver_9B", Get<Button>(form, "button_r8_update").Tag);
+                    Assert.Empty(w.Messages);
+                });
             }
         }
 
@@ -169,17 +202,20 @@ namespace LDProgrammer.Tests
         public void ChooseFile_RefusesFilesWithoutTheMarks()
         {
             Node(11);
-            OpenAndDiscover();
             using (var w = new DialogWatcher())
             {
-                Choose(w, "button_nxp_file", Image("a.bin", 1000, A("IB-E03"), A("VER_1B")));
-                Choose(w, "button_r8_file", Image("b.bin", 1000, A("Ver_9A000102")));
-                Choose(w, "button_r8_file", Image("c.bin", 1000, MotorSignature, A("Ver_8A000102")));
-                Assert.Equal(Enumerable.Repeat("The selected file is not supported.", 3), w.Messages);
-                Assert.Equal("", Get<TextBox>(form, "textBox_nxp").Text);
-                Assert.Equal("", Get<TextBox>(form, "textBox_r8").Text);
-                Assert.False(Get<Button>(form, "button_nxp_uppdate").Enabled);
-                Assert.False(Get<Button>(form, "button_r8_update").Enabled);
+                Run(w, () =>
+                {
+                    Discover();
+                    Choose(w, "button_nxp_file", Image("a.bin", 1000, A("IB-E03"), A("VER_1B")));
+                    Choose(w, "button_r8_file", Image("b.bin", 1000, A("Ver_9A000102")));
+                    Choose(w, "button_r8_file", Image("c.bin", 1000, MotorSignature, A("Ver_8A000102")));
+                    Assert.Equal(Enumerable.Repeat("The selected file is not supported.", 3), w.Messages);
+                    Assert.Equal("", Get<TextBox>(form, "textBox_nxp").Text);
+                    Assert.Equal("", Get<TextBox>(form, "textBox_r8").Text);
+                    Assert.False(Get<Button>(form, "button_nxp_uppdate").Enabled);
+                    Assert.False(Get<Button>(form, "button_r8_update").Enabled);
+                });
             }
         }
 
@@ -189,24 +225,94 @@ namespace LDProgrammer.Tests
             var a = Node(11, (24, 1, 0x1B05));
             var b = Node(12, (24, 1, 0x1B05));
             var c = Node(13, (24, 1, 0x1B05));
-            OpenAndDiscover();
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Cell(13), new object[] { EventArgs.Empty });
+            string file = Image("control.bin", 1300, A("IB-E01"), A("VER_1B"));
             using (var w = new DialogWatcher())
             {
-                string file = Image("control.bin", 1300, A("IB-E01"), A("VER_1B"));
-                Choose(w, "button_nxp_file", file);
-                Update(w, "button_nxp_uppdate");
-
-                Assert.StartsWith("Make sure disconnected I/O Connection.", w.Messages[0]);
-                Assert.Equal(Color.Lime, Cell(11).BackColor);
-                Assert.Equal(Color.Lime, Cell(12).BackColor);
-                Assert.Equal(Color.White, Cell(13).BackColor);
-                Assert.Equal(File.ReadAllBytes(file), a.Firmwares[1]);
-                Assert.Equal(File.ReadAllBytes(file), b.Firmwares[1]);
-                Assert.Empty(c.Firmwares);
-                DialogWatcher.WaitFor(() => a.Resets == 1 && !a.Stopped);
-                Assert.Equal("Update", Get<Button>(form, "button_nxp_uppdate").Text);
+                Run(w, () =>
+                {
+                    Discover();
+                    Click(Cell(13));
+                    Choose(w, "button_nxp_file", file);
+                    Update(w, "button_nxp_uppdate");
+                    Assert.StartsWith("Make sure disconnected I/O Connection.", w.Messages[0]);
+                    Assert.Equal(Color.Lime, Cell(11).BackColor);
+                    Assert.Equal(Color.Lime, Cell(12).BackColor);
+                    Assert.Equal(Color.White, Cell(13).BackColor);
+                    Assert.Equal("Update", Get<Button>(form, "button_nxp_uppdate").Text);
+                });
             }
+            Assert.Equal(File.ReadAllBytes(file), a.Firmwares[1]);
+            Assert.Equal(File.ReadAllBytes(file), b.Firmwares[1]);
+            Assert.Empty(c.Firmwares);
+            DialogWatcher.WaitFor(() => a.Resets == 1 && !a.Stopped);
+        }
+
+        [Fact]
+        public void ControlUpdate_NodeOfAnotherModelEndsRed()
+        {
+            var a = Node(11, (24, 1, 0), (24, 11, 0x02000000));     // model in 24-11 when 24-01 is 0
+            var b = Node(12, (24, 1, 0x1B05));
+            using (var w = new DialogWatcher())
+            {
+                Run(w, () =>
+                {
+                    Discover();
+                    Choose(w, "button_nxp_file", Image("control.bin", 1300, A("IB-E01"), A("VER_02")));
+                    Update(w, "button_nxp_uppdate");
+                    Assert.Equal(Color.Lime, Cell(11).BackColor);
+                    Assert.Equal(Color.Red, Cell(12).BackColor);
+                });
+            }
+            Assert.Single(a.Firmwares);
+            Assert.Empty(b.Firmwares);
+        }
+
+        [Fact]
+        public void ControlUpdate_CancelMarksNodesNotYetDoneRed()
+        {
+            Node(11, (24, 1, 0x1B05));
+            var b = Node(12, (24, 1, 0x1B05));
+            using (var w = new DialogWatcher { Answer = text => text.StartsWith("Are you shre") ? DialogResult.Yes : (DialogResult?)null })
+            {
+                Run(w, () =>
+                {
+                    Discover();
+                    Choose(w, "button_nxp_file", Image("control.bin", 1 << 20, A("IB-E01"), A("VER_1B")));
+                    var update = Get<Button>(form, "button_nxp_uppdate");
+                    update.PerformClick();
+                    update.PerformClick();      // now "Cancel": answered Yes while node 11 downloads
+                    DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."));
+                    Assert.Contains("Are you shre to cancel firmware update?", w.Messages);
+                    Assert.Equal(Color.Red, Cell(12).BackColor);
+                });
+            }
+            Assert.Empty(b.Firmwares);
+        }
+
+        [Fact]
+        public void MotorUpdate_SetsTheNewVersion_VersionCheckTurnsAnOtherVersionRed()
+        {
+            var a = Node(11, (24, 3, 0), (24, 13, 0x9A000100));
+            var b = Node(12, (24, 3, 0), (24, 13, 0x9A000100));
+            using (var w = new DialogWatcher())
+            {
+                Run(w, () =>
+                {
+                    Discover();
+                    Choose(w, "button_r8_file", Image("motor.bin", 3000, MotorSignature, A("Ver_9A010203")));
+                    Get<Button>(form, "button_r8_update").PerformClick();
+                    // node 12's motor comes back with its old firmware while the program waits
+                    DialogWatcher.WaitFor(() => { lock (b) return b.Params[(24, 13)] == 0x9A010203; });
+                    lock (b) b.Params[(24, 13)] = 0x9A000100;
+                    DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."), 200000);
+                    Assert.Contains(w.Messages, m => m.StartsWith("Do not turn off IB-E"));
+                    Assert.Contains(w.Messages, m => m.StartsWith("The IBs reset after"));
+                    Assert.Equal(Color.Lime, Cell(11).BackColor);
+                    Assert.Equal(Color.Red, Cell(12).BackColor);
+                });
+            }
+            Assert.Equal(0x9A010203ul, a.Params[(24, 13)]);
+            Assert.True(a.Resets == 1 && !a.Stopped);
         }
     }
 }
