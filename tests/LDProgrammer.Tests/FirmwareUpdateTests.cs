@@ -96,12 +96,12 @@ namespace LDProgrammer.Tests
                 try
                 {
                     body();
+                    DialogWatcher.WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1").IsBusy);
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                 }
-                DialogWatcher.WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1").IsBusy, 200000);
                 form.Close();
             };
             main.Show();
@@ -141,10 +141,10 @@ namespace LDProgrammer.Tests
             Get<Button>(form, button).PerformClick();
         }
 
-        void Update(DialogWatcher w, string button, int timeoutMs = 20000)
+        void Update(DialogWatcher w, string button)
         {
             Get<Button>(form, button).PerformClick();
-            DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."), timeoutMs);
+            DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."));
         }
 
         static void Click(Label cell)
@@ -238,6 +238,8 @@ namespace LDProgrammer.Tests
                     Assert.Equal(Color.Lime, Cell(11).BackColor);
                     Assert.Equal(Color.Lime, Cell(12).BackColor);
                     Assert.Equal(Color.White, Cell(13).BackColor);
+                    var bar = Get<ProgressBar>(form, "progressBar1");
+                    Assert.Equal(bar.Maximum, bar.Value);
                     Assert.Equal("Update", Get<Button>(form, "button_nxp_uppdate").Text);
                 });
             }
@@ -270,22 +272,33 @@ namespace LDProgrammer.Tests
         [Fact]
         public void ControlUpdate_CancelMarksNodesNotYetDoneRed()
         {
-            Node(11, (24, 1, 0x1B05));
+            var a = Node(11, (24, 1, 0x1B05));
             var b = Node(12, (24, 1, 0x1B05));
             using (var w = new DialogWatcher { Answer = text => text.StartsWith("Are you shre") ? DialogResult.Yes : (DialogResult?)null })
             {
                 Run(w, () =>
                 {
                     Discover();
-                    Choose(w, "button_nxp_file", Image("control.bin", 1 << 20, A("IB-E01"), A("VER_1B")));
+                    Choose(w, "button_nxp_file", Image("control.bin", 1300, A("IB-E01"), A("VER_1B")));
                     var update = Get<Button>(form, "button_nxp_uppdate");
-                    update.PerformClick();
-                    update.PerformClick();      // now "Cancel": answered Yes while node 11 downloads
+                    Monitor.Enter(a);       // node 11 holds its answers: the update waits on it
+                    try
+                    {
+                        update.PerformClick();
+                        Thread.Sleep(500);          // the update reaches node 11
+                        update.PerformClick();      // now "Cancel", answered Yes
+                    }
+                    finally
+                    {
+                        Monitor.Exit(a);
+                    }
                     DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."));
                     Assert.Contains("Are you shre to cancel firmware update?", w.Messages);
+                    Assert.Equal(Color.Lime, Cell(11).BackColor);
                     Assert.Equal(Color.Red, Cell(12).BackColor);
                 });
             }
+            Assert.Single(a.Firmwares);
             Assert.Empty(b.Firmwares);
         }
 
