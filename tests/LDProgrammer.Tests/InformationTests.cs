@@ -214,7 +214,10 @@ namespace LDProgrammer.Tests
         public void ExportToCsv_WritesTheHeaderAndEveryRow()
         {
             var node = Node("127.0.0.36");
-            string csv = Path.Combine(Path.GetTempPath(), "ldp-info-" + Guid.NewGuid().ToString("N") + ".csv");
+            string name = "ldp-info-" + Guid.NewGuid().ToString("N") + ".csv";
+            string csv = Path.Combine(Path.GetTempPath(), name);
+            // the dialog starts on the Desktop folder: point it at one that exists
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
             try
             {
                 var main = Main("127.0.0.36", "127.0.0.37");
@@ -228,7 +231,7 @@ namespace LDProgrammer.Tests
                         saved = true;
                         f.BeginInvoke(new Action(() =>
                         {
-                            f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*.")).Text = csv;
+                            f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*.")).Text = name;
                             f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                         }));
                     }
