@@ -37,26 +37,26 @@ namespace LDProgrammer
             this.radioButton_Slave.Text = "Slave";
             this.radioButton_Slave.CheckedChanged += new EventHandler(this.radioButton_Slave_CheckedChanged);
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(90, 45);
+            this.label1.Location = new Point(36, 69);
             this.label1.Name = "label1";
             this.label1.Text = "Master:";
             this.comboBox_Master.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox_Master.Location = new Point(146, 41);
+            this.comboBox_Master.Location = new Point(90, 65);
             this.comboBox_Master.Name = "comboBox_Master";
-            this.comboBox_Master.Size = new Size(140, 21);
+            this.comboBox_Master.Size = new Size(150, 21);
             this.radioButton_PLC.AutoSize = true;
-            this.radioButton_PLC.Location = new Point(16, 70);
+            this.radioButton_PLC.Location = new Point(16, 96);
             this.radioButton_PLC.Name = "radioButton_PLC";
             this.radioButton_PLC.Text = "PLC";
             // 
             // button_OK / button_Cancel
             // 
-            this.button_OK.Location = new Point(130, 104);
+            this.button_OK.Location = new Point(130, 130);
             this.button_OK.Name = "button_OK";
             this.button_OK.Size = new Size(75, 26);
             this.button_OK.Text = "OK";
             this.button_OK.Click += new EventHandler(this.button_OK_Click);
-            this.button_Cancel.Location = new Point(211, 104);
+            this.button_Cancel.Location = new Point(211, 130);
             this.button_Cancel.Name = "button_Cancel";
             this.button_Cancel.Size = new Size(75, 26);
             this.button_Cancel.Text = "Cancel";
@@ -65,7 +65,7 @@ namespace LDProgrammer
             // frmMasterSlave
             // 
             this.CancelButton = this.button_Cancel;
-            this.ClientSize = new Size(300, 142);
+            this.ClientSize = new Size(300, 168);
             this.Controls.Add(this.radioButton_Master);
             this.Controls.Add(this.radioButton_Slave);
             this.Controls.Add(this.label1);
