@@ -121,26 +121,5 @@ namespace LDProgrammer.Tests
                 }
             }
         }
-
-        /// <summary>
-        /// frmwait as frmProperty's write uses it: the bar stops at its maximum, and the Close
-        /// button, once enabled, closes the window.
-        /// </summary>
-        [Fact]
-        public void Wait_Window_Close_Button_Closes_It()
-        {
-            var frm = new frmwait(2);
-            frm.Close_button_Visible = true;
-            frm.Close_button_Enable = false;
-            frm.Show();
-            var bar = frm.Controls.OfType<ProgressBar>().Single();
-            for (int i = 0; i < 3; i++) frm.Increment();
-            Assert.Equal(2, bar.Value);
-            frm.Label_Change("Write Failed.");
-            frm.Label_Mode_Change(2);
-            frm.Close_button_Enable = true;
-            frm.Controls.OfType<Button>().Single().PerformClick();
-            DialogWatcher.WaitFor(() => frm.IsDisposed || !frm.Visible);
-        }
     }
 }

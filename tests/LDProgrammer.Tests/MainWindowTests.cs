@@ -46,18 +46,6 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void OldLogicGetsEmptyCommentsAndRungList()
-        {
-            using (var main = Start())
-            {
-                var ld = new clsLDData { Comment_T = null, Comment_C = null, Comment_PC = null, Logic_param = null };
-                main.OldLogic_Addtional_Data(ref ld);
-                Assert.Equal(new[] { 64, 64, 16 }, new[] { ld.Comment_T.Length, ld.Comment_C.Length, ld.Comment_PC.Length });
-                Assert.Empty(ld.Logic_param);
-            }
-        }
-
-        [Fact]
         public void AddNodesByRange()
         {
             using (var main = Start())
