@@ -1,0 +1,6 @@
+using System;
+
+namespace LDProgrammer
+{
+    public delegate void ThreadMethodDelegate(int port);
+}
