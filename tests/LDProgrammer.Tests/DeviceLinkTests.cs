@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using IbeDevice;
 using Xunit;
 using static LDProgrammer.Tests.InformationTests;
+using static LDProgrammer.Tests.Fields;
 
 namespace LDProgrammer.Tests
 {

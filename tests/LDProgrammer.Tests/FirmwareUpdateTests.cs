@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using IbeDevice;
 using Xunit;
+using static LDProgrammer.Tests.Fields;
 
 namespace LDProgrammer.Tests
 {
@@ -49,11 +50,6 @@ namespace LDProgrammer.Tests
             node.Start();
             nodes.Add(node);
             return node;
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         Label Cell(int host)

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using IbeDevice;
 using Xunit;
+using static LDProgrammer.Tests.Fields;
 
 namespace LDProgrammer.Tests
 {
@@ -17,9 +18,6 @@ namespace LDProgrammer.Tests
     public class InformationTests
     {
         internal static readonly int Port = int.Parse(ConfigurationManager.AppSettings["DevicePort"]);
-
-        internal static T Get<T>(object o, string field) =>
-            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         /// <summary>Starts a stand-in node on ip.</summary>
         internal static IbeNode Node(string ip)

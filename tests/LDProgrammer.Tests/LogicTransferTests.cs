@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using IbeDevice;
 using Xunit;
+using static LDProgrammer.Tests.Fields;
 
 namespace LDProgrammer.Tests
 {
@@ -32,11 +33,6 @@ namespace LDProgrammer.Tests
             foreach (Form f in main.MdiChildren) f.Close();
             main.Close();
             devices.ForEach(d => d.Stop());
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         static clsLDData Logic(string name, string writer = "maker")
@@ -74,7 +70,7 @@ namespace LDProgrammer.Tests
         /// </summary>
         List<string> InProperty(IbeNode dev, Action<frmProperty> act, Func<string, DialogResult?> answer = null, Func<Form, DialogResult?> other = null)
         {
-            var tree = Field<TreeView>(main, "treeView1");
+            var tree = Get<TreeView>(main, "treeView1");
             tree.SelectedNode = tree.Nodes.Find(dev.Address, true)[0];
             bool started = false;
             using (var w = new DialogWatcher { Answer = answer ?? (t => null) })
@@ -92,7 +88,7 @@ namespace LDProgrammer.Tests
                     }
                     return other?.Invoke(f);
                 };
-                Field<ToolStripMenuItem>(main, "propertyToolStripMenuItem").PerformClick();
+                Get<ToolStripMenuItem>(main, "propertyToolStripMenuItem").PerformClick();
                 return w.Messages;
             }
         }
@@ -215,14 +211,14 @@ namespace LDProgrammer.Tests
         {
             var dev = Node(47);
             Hold(dev, Logic("L22", "w22"));
-            Field<ToolStripMenuItem>(main, "informationToolStripMenuItem").PerformClick();
+            Get<ToolStripMenuItem>(main, "informationToolStripMenuItem").PerformClick();
             var info = main.MdiChildren.OfType<frmLifeTime>().Single();
-            var list = Field<ListView>(info, "listView1");
-            DialogWatcher.WaitFor(() => list.Items.Count == 1 && list.Items[0].SubItems[2].Text == "L22" && !Field<BackgroundWorker>(info, "backgroundWorker1").IsBusy);
+            var list = Get<ListView>(info, "listView1");
+            DialogWatcher.WaitFor(() => list.Items.Count == 1 && list.Items[0].SubItems[2].Text == "L22" && !Get<BackgroundWorker>(info, "backgroundWorker1").IsBusy);
             list.Items[0].Selected = true;
             using (var w = new DialogWatcher { Answer = t => DialogResult.OK })
             {
-                Field<ToolStripMenuItem>(info, "loadLogicToolStripMenuItem").PerformClick();
+                Get<ToolStripMenuItem>(info, "loadLogicToolStripMenuItem").PerformClick();
                 Assert.Equal("Completed.", w.Messages.Last());
             }
             Assert.Equal("w22", main.share.ld_list["L22"].writer_name);

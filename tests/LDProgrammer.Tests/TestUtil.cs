@@ -79,4 +79,13 @@ namespace LDProgrammer.Tests
             }
         }
     }
+
+    public static class Fields
+    {
+        /// <summary>A form's control or field by its name.</summary>
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+    }
 }
