@@ -91,7 +91,9 @@ namespace LDProgrammer
 			{
 				if (!(gearB_combo.Items.Contains("1-stage(7.5)")))
 				{
+					object stage = gearB_combo.SelectedItem;
 					gearB_combo.Items.Insert(0, "1-stage(7.5)");
+					gearB_combo.SelectedItem = stage;
 				}
 			}
 			else

@@ -283,6 +283,7 @@ namespace LDProgrammer
             this.dataGridView_TON.CellClick += dataGridView_TON_CellClick;
             this.dataGridView_TON.EditingControlShowing += dataGridView_TON_EditingControlShowing;
             this.dataGridView_TON.CellValidated += dataGridView_TON_CellValidated;
+            this.dataGridView_TON.CellEndEdit += dataGridView_TON_CellValidated;
 
             //CTU
             for (cnt = 0; cnt < 32; cnt++)
@@ -301,6 +302,7 @@ namespace LDProgrammer
             }
 
             this.dataGridView_CTU.CellValidated += dataGridView_CTU_CellValidated;
+            this.dataGridView_CTU.CellEndEdit += dataGridView_CTU_CellValidated;
 
             //PCT
             for (cnt = 0; cnt < 16; cnt++)
@@ -312,6 +314,7 @@ namespace LDProgrammer
             }
 
             this.dataGridView_PCT.CellValidated += dataGridView_PCT_CellValidated;
+            this.dataGridView_PCT.CellEndEdit += dataGridView_PCT_CellValidated;
         }
         private void Get_DataGrid_Value()
         {

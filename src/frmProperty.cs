@@ -733,7 +733,9 @@ namespace LDProgrammer
                 {
                     // Inserted at the front, so "1-stage(7.5)" is the default index 0 entry for FE
                     // motors.
+                    object stage = gearA_combo.SelectedItem;
                     gearA_combo.Items.Insert(0, "1-stage(7.5)");
+                    gearA_combo.SelectedItem = stage;
                 }
             }
             else

@@ -149,6 +149,28 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
+        public void GearStageKeepsItsRatioAcrossMotorTypeSwitches()
+        {
+            using (var main = Start())
+            {
+                var node = Node(main, 1);
+                Property(main, "127.0.0.1", f =>
+                {
+                    excombobox motor = Combo(f, 3, 1), gear = Combo(f, 3, 4);
+                    motor.SelectedItem = "FS";
+                    gear.SelectedItem = "2-stage";
+                    motor.SelectedItem = "FE";
+                    Assert.Equal(new[] { "2-stage", "12.64" }, new[] { gear.Text, f.textBox_gearA.Text });
+                    gear.SelectedItem = "1-stage(7.5)";
+                    motor.SelectedItem = "FS";
+                    Assert.Equal(new[] { "1-stage", "2.56" }, new[] { gear.Text, f.textBox_gearA.Text });
+                    f.button1.PerformClick();
+                });
+                Assert.Equal(new ulong[] { 1, 256 }, new[] { node.param["03-04"].value, node.param["30-01"].value });
+            }
+        }
+
+        [Fact]
         public void MasterKeepsAtMostSevenSlavesAndSlaveMovesBetweenMasters()
         {
             using (var main = Start())

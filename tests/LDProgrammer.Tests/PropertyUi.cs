@@ -178,15 +178,15 @@ namespace LDProgrammer.Tests
         }
 
         /// <summary>
-        /// Puts a value into a grid cell and validates it. Mono raises CellValidated before it
-        /// stores the edited value (and not at all when the current cell is set in code), so the
-        /// value is stored first and CellValidated raised as Windows does.
+        /// Types text into a grid cell as the user does: the cell's editing control, then the
+        /// end of the edit (Enter).
         /// </summary>
         public static void Cell(DataGridView grid, int column, int row, string text)
         {
             grid.CurrentCell = grid[column, row];
-            grid[column, row].Value = text;
-            Raise(grid, "OnCellValidated", new DataGridViewCellEventArgs(column, row));
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
     }
 }
