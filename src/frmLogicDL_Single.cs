@@ -32,7 +32,11 @@ namespace LDProgrammer
         {
             if (!tcp.Write_Heder_Information(ld.Name, ld.build_date)) return false;
             progress(10);
-            if (!share.backup_flag) return true;
+            if (!share.backup_flag)
+            {
+                progress(100);
+                return true;
+            }
 
             // バックアップ用 ZIP の作成
             string path = frmMain.FilePass + "\\logic\\" + ld.Name + "_WRITE";

@@ -143,7 +143,8 @@ namespace LDProgrammer
             using (frmPropertyAddRange frm = new frmPropertyAddRange(share, Selected_Network()))
             {
                 frm.ShowDialog(this);
-                if (frm.NodeIDs.Count == 0)
+                SortedDictionary<int, clsNodeProperty> existing;
+                if (frm.NodeIDs.Count == 0 || (share.network_list.TryGetValue(frm.Network_Address, out existing) && frm.NodeIDs.Any(existing.ContainsKey)))
                 {
                     return;
                 }

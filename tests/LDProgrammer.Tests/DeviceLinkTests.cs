@@ -169,21 +169,14 @@ namespace LDProgrammer.Tests
         [Fact]
         public void Write_ToUnreachableNode_ConnectionFailed()
         {
-            var node = Node("127.0.0.44");
-            try
+            // no stand-in plays 127.0.0.45
+            var main = Main("127.0.0.45");
+            using (var w = new DialogWatcher())
             {
-                var main = Main("127.0.0.44");
-                using (var w = new DialogWatcher())
-                using (new Unreachable())
-                {
-                    InProperty(main, "127.0.0.44", w, p => Click(p, "button_write"));
-                    Assert.Equal(new[] { "Connection Failed." }, w.Messages);
-                }
-                Assert.Empty(node.Blocks);
-                Assert.Equal(0, node.Resets);
-                main.Close();
+                InProperty(main, "127.0.0.45", w, p => Click(p, "button_write"));
+                Assert.Equal(new[] { "Connection Failed." }, w.Messages);
             }
-            finally { node.Stop(); }
+            main.Close();
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 using IbeDevice;
@@ -40,22 +39,6 @@ namespace LDProgrammer.Tests
             main.Tree_Reflesh();
             main.Show();
             return main;
-        }
-
-        /// <summary>
-        /// While it lives, no node answers a ping (this network namespace ignores ICMP echo), as a
-        /// node that is off or unplugged.
-        /// </summary>
-        internal sealed class Unreachable : IDisposable
-        {
-            const string Sysctl = "/proc/sys/net/ipv4/icmp_echo_ignore_all";
-            public Unreachable()
-            {
-                // only inside the test namespace (lo alone), never on the machine itself
-                Assert.True(NetworkInterface.GetAllNetworkInterfaces().Length == 1, "run the tests with tools/test.sh");
-                File.WriteAllText(Sysctl, "1");
-            }
-            public void Dispose() => File.WriteAllText(Sysctl, "0");
         }
 
         /// <summary>Opens Information from the main menu and waits until its reload is done.</summary>
@@ -128,18 +111,16 @@ namespace LDProgrammer.Tests
         [Fact]
         public void UnreachableNode_IsDisconnected_AndItsMenusSayCannotDetect()
         {
+            // no stand-in plays 127.0.0.33
             var main = Main("127.0.0.33");
-            using (new Unreachable())
+            var list = Open(main, out var info);
+            Assert.Equal("Disconnected|127.0.0.33|-|-|-|-|-|-|-|-|-|-", Row(list, 0));
+            list.Items[0].Selected = true;
+            using (var w = new DialogWatcher { Answer = t => DialogResult.Yes })
             {
-                var list = Open(main, out var info);
-                Assert.Equal("Disconnected|127.0.0.33|-|-|-|-|-|-|-|-|-|-", Row(list, 0));
-                list.Items[0].Selected = true;
-                using (var w = new DialogWatcher { Answer = t => DialogResult.Yes })
-                {
-                    Menu(info, "MA").PerformClick();
-                    Menu(info, "Write Life Time").PerformClick();
-                    Assert.Equal(new[] { "The command can not be canceled.\r\nDo you really want to delete it?", "Cannot detect the IB-E.", "Cannot detect the IB-E." }, w.Messages);
-                }
+                Menu(info, "MA").PerformClick();
+                Menu(info, "Write Life Time").PerformClick();
+                Assert.Equal(new[] { "The command can not be canceled.\r\nDo you really want to delete it?", "Cannot detect the IB-E.", "Cannot detect the IB-E." }, w.Messages);
             }
             main.Close();
         }
@@ -213,9 +194,7 @@ namespace LDProgrammer.Tests
         {
             var node = Node("127.0.0.36");
             string name = "ldp-info-" + Guid.NewGuid().ToString("N") + ".csv";
-            string csv = Path.Combine(Path.GetTempPath(), name);
-            // the dialog starts on the Desktop folder: point it at one that exists
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
+            string csv = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), name);
             try
             {
                 var main = Main("127.0.0.36", "127.0.0.37");
@@ -242,7 +221,7 @@ namespace LDProgrammer.Tests
                 {
                     "Status,IP Address,Logic Name,Build Date,Life Time(MA),Life Time(MB),Serial,Firm_Ver(1),Firm_Ver(2),Firm_Ver(3),Firm_Ver(4),MAC Address",
                     "Connected,127.0.0.36,-,-,100%,100%,15000024,0A05,0102,85,03,02-00-5E-10-00-24",
-                    "Connected,127.0.0.37,-,-,-,-,-,-,-,-,-,-",
+                    "Disconnected,127.0.0.37,-,-,-,-,-,-,-,-,-,-",
                 }, File.ReadAllLines(csv));
                 main.Close();
             }

@@ -96,6 +96,22 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
+        public void ClosingAddRangeAfterAnExistingNodeAddsNothing()
+        {
+            using (var main = Start())
+            {
+                var node = Node(main, 3);
+                Modal<frmPropertyAddRange>(() => main.addNodesToolStripMenuItem.PerformClick(), f =>
+                {
+                    Assert.Equal(new[] { "The Node3 already exsits." }, Boxes(() => AddRange(f, "127.0.0.0", "2-4")));
+                    f.Close();
+                });
+                Assert.Equal(new[] { 3 }, main.share.network_list["127.0.0.0"].Keys);
+                Assert.Same(node, main.share.network_list["127.0.0.0"][3]);
+            }
+        }
+
+        [Fact]
         public void AddNodesWithDetailSettings()
         {
             using (var main = Start())
