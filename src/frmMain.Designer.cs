@@ -29,8 +29,6 @@ namespace LDProgrammer
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addNodesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.propertyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,7 +46,6 @@ namespace LDProgrammer
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem,
             this.nodeToolStripMenuItem,
             this.toolToolStripMenuItem,
             this.optionToolStripMenuItem});
@@ -56,19 +53,6 @@ namespace LDProgrammer
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
             this.menuStrip1.TabIndex = 2;
-            // 
-            // fileToolStripMenuItem
-            // 
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.exitToolStripMenuItem});
-            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.Text = "&File";
-            // 
-            // exitToolStripMenuItem
-            // 
-            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Text = "E&xit";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // nodeToolStripMenuItem
             // 
@@ -168,8 +152,6 @@ namespace LDProgrammer
         #endregion
 
         internal System.Windows.Forms.MenuStrip menuStrip1;
-        internal System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        internal System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem nodeToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem addNodesToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem propertyToolStripMenuItem;

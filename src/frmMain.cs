@@ -39,11 +39,9 @@ namespace LDProgrammer
         /// <summary>
         /// Rebuilds the tree: "Network" holds each network address with its nodes (Tag = the
         /// clsNodeProperty), "Logic" holds each logic of share.ld_list (Tag = the clsLDData).
-        /// The selection is kept when the same item is still there.
         /// </summary>
         public void Tree_Reflesh()
         {
-            string selected = (treeView1.SelectedNode != null) ? treeView1.SelectedNode.FullPath : null;
             treeView1.BeginUpdate();
             treeView1.Nodes.Clear();
             TreeNode networks = treeView1.Nodes.Add("Network", "Network");
@@ -63,28 +61,7 @@ namespace LDProgrammer
                 logics.Nodes.Add(ld.Key, ld.Key).Tag = ld.Value;
             }
             treeView1.ExpandAll();
-            if (selected != null)
-            {
-                treeView1.SelectedNode = Find_Node(treeView1.Nodes, selected);
-            }
             treeView1.EndUpdate();
-        }
-
-        static TreeNode Find_Node(TreeNodeCollection nodes, string full_path)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (node.FullPath == full_path)
-                {
-                    return node;
-                }
-                TreeNode found = Find_Node(node.Nodes, full_path);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
 
         /// <summary>
@@ -232,11 +209,6 @@ namespace LDProgrammer
         {
             basicIPAddressToolStripMenuItem.Checked = !basicIPAddressToolStripMenuItem.Checked;
             ipadress_basic = basicIPAddressToolStripMenuItem.Checked;
-        }
-
-        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }

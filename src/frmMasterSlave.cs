@@ -39,8 +39,8 @@ namespace LDProgrammer
                     radioButton_Master.Checked = true;
                     break;
                 case 1:
-                    string master_ip = Get_strIP(node.param["10-01"].value);
-                    if (comboBox_Master.Items.Contains(master_ip))
+                    string master_ip = comboBox_Master.Items.Cast<string>().FirstOrDefault(m => Get_IP_Value(m) == node.param["10-01"].value);
+                    if (master_ip != null)
                     {
                         comboBox_Master.SelectedItem = master_ip;
                         radioButton_Slave.Checked = true;
@@ -88,8 +88,8 @@ namespace LDProgrammer
             // Leave the old master's slot list.
             if (node.param["10-02"].value == 1)
             {
-                string old_master = Get_strIP(node.param["10-01"].value);
-                if (old_master != new_master && node_list.ContainsKey(old_master))
+                string old_master = node_list.Keys.FirstOrDefault(k => Get_IP_Value(k) == node.param["10-01"].value);
+                if (old_master != null && old_master != new_master)
                 {
                     List<ulong> slots = Get_Slots(node_list[old_master]);
                     slots.Remove(Get_IP_Value(node.IP_Address));
@@ -162,11 +162,6 @@ namespace LDProgrammer
             {
                 master.param["11-" + cnt.ToString()].value = (cnt - 15 < slots.Count) ? slots[cnt - 15] : 0;
             }
-        }
-
-        static string Get_strIP(ulong ip_value)
-        {
-            return ((ip_value >> 24) & 0xff).ToString() + "." + ((ip_value >> 16) & 0xff).ToString() + "." + ((ip_value >> 8) & 0xff).ToString() + "." + (ip_value & 0xff).ToString();
         }
 
         static ulong Get_IP_Value(string str_ip)

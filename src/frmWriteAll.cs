@@ -38,7 +38,7 @@ namespace LDProgrammer
         /// パラメータブロックのバイト列（frmProperty の書込みと同じ並び：ビッグエンディアン、
         /// ブロック 1 = OD 0～0x0B、2 = OD 30、7 = OD 0x10～0x13）
         /// </summary>
-        private static byte[] Parameter_Block(clsNodeProperty node, int block)
+        internal static byte[] Parameter_Block(clsNodeProperty node, int block)
         {
             List<byte> prm = new List<byte>();
             foreach (clsItem item in node.param.Values)

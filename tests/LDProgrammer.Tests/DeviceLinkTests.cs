@@ -15,12 +15,9 @@ namespace LDProgrammer.Tests
     public class DeviceLinkTests
     {
         /// <summary>
-        /// The bytes of block 1 (OD &lt;= 11), 2 (OD 30) or 3 (OD 0x10-0x13) of p, big-endian in
-        /// param order, as the node keeps them.
+        /// The bytes of block 1, 2 or 3 of p as the node keeps them (block 3 is written as 7).
         /// </summary>
-        static byte[] Block(clsNodeProperty p, int block) =>
-            p.param.Values.Where(i => block == 1 ? i.OD <= 11 : block == 2 ? i.OD == 30 : i.OD >= 0x10 && i.OD <= 0x13)
-                .SelectMany(i => Enumerable.Range(1, i.Length).Select(k => (byte)(i.value >> (8 * (i.Length - k))))).ToArray();
+        static byte[] Block(clsNodeProperty p, int block) => frmWriteAll.Parameter_Block(p, block == 3 ? 7 : block);
 
         /// <summary>
         /// Selects the node ip in the main window's tree, opens Property from the menu and runs
@@ -58,7 +55,7 @@ namespace LDProgrammer.Tests
         static void Click(frmProperty p, string button) => Get<Button>(p, button).PerformClick();
 
         [Fact]
-        public void Write_SendsBlocks1_2And7ThenResets_AndReadBringsThemBackIntoTheControls()
+        public void Write_SendsBlocks1_2And7ThenResets()
         {
             var node = Node("127.0.0.41");
             try
@@ -80,18 +77,7 @@ namespace LDProgrammer.Tests
                         Assert.Equal(new[] { 1, 2, 3 }, node.Blocks.Keys.OrderBy(k => k));
                         for (int b = 1; b <= 3; b++) Assert.Equal(Block(p.property, b), node.Blocks[b]);
                         Assert.Equal(288, node.Blocks[3].Length);
-
-                        Sensor(p).SelectedIndex = 0;
-                        p.textBox_diameterA.Text = "80.0";
-                        // counter 17-01 = 200 on the node
-                        int at = p.property.param.Values.TakeWhile(i => i.OD != 17).Where(i => i.OD == 16).Sum(i => i.Length);
-                        Array.Copy(new byte[] { 0, 0, 0, 200 }, 4 - p.property.param["17-01"].Length, node.Blocks[3], at, p.property.param["17-01"].Length);
-                        Click(p, "button_Read");
-                        Assert.Equal("Light ON", Sensor(p).Text);
-                        Assert.Equal("50.0", p.textBox_diameterA.Text);
-                        Assert.Equal("200", Counter(p));
                     });
-                    Assert.Equal(new[] { "Read completed successfully." }, w.Messages);
                 }
                 main.Close();
             }

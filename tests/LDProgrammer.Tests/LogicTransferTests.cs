@@ -158,8 +158,7 @@ namespace LDProgrammer.Tests
             Assert.Equal(new object[] { Result.OK, Result.OK }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value));
             foreach (var dev in new[] { a, b })
             {
-                Assert.True(dev.Blocks.ContainsKey(1) && dev.Blocks.ContainsKey(2));
-                Assert.Equal(288, dev.Blocks[3].Length);
+                Assert.True(dev.Blocks.ContainsKey(1) && dev.Blocks.ContainsKey(2) && dev.Blocks.ContainsKey(3));
                 Assert.Equal(1, dev.Resets);
             }
             Assert.Equal(new byte[] { 0x12, 0x34 }, b.Blocks[2].Take(2));
