@@ -281,7 +281,7 @@ namespace LDProgrammer.Tests
                     try
                     {
                         update.PerformClick();
-                        Thread.Sleep(500);          // the update reaches node 11
+                        Thread.Sleep(1000);         // the update reaches node 11 (its reads wait 3 s)
                         update.PerformClick();      // now "Cancel", answered Yes
                     }
                     finally

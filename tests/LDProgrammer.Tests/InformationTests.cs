@@ -80,7 +80,7 @@ namespace LDProgrammer.Tests
                 lock (node) node.Params[(20, 22)] = 7499;
                 Menu(info, "Reload").PerformClick();
                 Wait(info);
-                Assert.Equal("049%", list.Items[0].SubItems[5].Text);
+                Assert.Equal("Connected|127.0.0.31|Conveyor1|" + node.BuildTime + "|100%|049%|1500001F|0A05|0102|85|03|02-00-5E-10-00-1F", Row(list, 0));
                 main.Close();
             }
             finally { node.Stop(); }
