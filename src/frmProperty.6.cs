@@ -542,6 +542,7 @@ namespace LDProgrammer
                 // DropDown lets the user type a value as well as pick one. The validation handlers
                 // check the typed text.
                 comboBox.DropDownStyle = ComboBoxStyle.DropDown;
+                comboBox.SelectAll();
 
             }
         }

@@ -178,14 +178,16 @@ namespace LDProgrammer.Tests
         }
 
         /// <summary>
-        /// Types text into a grid cell as the user does: the cell's editing control, then the
-        /// end of the edit (Enter).
+        /// Types text into a grid cell as the user does: a keystroke starts the edit as BeginEdit(true)
+        /// does, the typed text replaces the selected text, then the end of the edit (Enter).
         /// </summary>
         public static void Cell(DataGridView grid, int column, int row, string text)
         {
             grid.CurrentCell = grid[column, row];
             grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
+            var combo = grid.EditingControl as ComboBox;
+            if (combo != null) combo.SelectedText = text;
+            else ((TextBox)grid.EditingControl).SelectedText = text;
             grid.EndEdit();
         }
     }
