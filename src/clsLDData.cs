@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 namespace LDProgrammer
 {
@@ -43,5 +44,25 @@ namespace LDProgrammer
         public clsItemList.Func mode;
         public string label = "";
         public string label2 = "";
+    }
+
+    /// <summary>
+    /// Lets a logic backup read from a node build only the types of a logic; any other type in
+    /// the image stops the reading.
+    /// </summary>
+    public class clsLDDataBinder : SerializationBinder
+    {
+        static readonly Type[] types = { typeof(clsLDData), typeof(List<lien_parmeter>), typeof(lien_parmeter), typeof(lien_parmeter[]),
+            typeof(block_parm), typeof(block_parm[]), typeof(clsItemList.Func) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (Array.IndexOf(types, type) < 0)
+            {
+                throw new SerializationException("Not a logic type: " + typeName);
+            }
+            return type;
+        }
     }
 }

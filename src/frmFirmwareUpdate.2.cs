@@ -151,18 +151,17 @@ namespace LDProgrammer {
 				});
 
 				int progress_val = 1;
-				foreach (KeyValuePair<int, Result> kvp in firmware_result) {
+				foreach (KeyValuePair<int, Result> kvp in firmware_result.ToArray()) {
 					if (Result.OK == kvp.Value)
 					{
 						string str = network_address + kvp.Key.ToString();
-				 		// Connection or update errors here are ignored and leave the unit's result
-				 		// unchanged.
+				 		// A unit that cannot be reached or refuses the update here is marked NG.
 				 		try {
 							clstcp_com tcp = new clstcp_com(str);
-							tcp.Connect();
-							tcp.Binary_Update(Mode);
+							if (!tcp.Connect() || !tcp.Binary_Update(Mode)) firmware_result[kvp.Key] = Result.NG;
 							tcp.Closed();
 						}catch {
+							firmware_result[kvp.Key] = Result.NG;
 						}
 					}
 					backgroundWorker1.ReportProgress(progress_val);
@@ -391,6 +390,8 @@ namespace LDProgrammer {
 		    Action display = null;
 			for (int i = 0; i < wait_count; i++){
 				Thread.Sleep(100);
+				// This runs on the UI thread: the message and each wait text show as the wait goes.
+				Application.DoEvents();
 				if (display == null) {
 					display =
 					delegate() {

@@ -85,7 +85,7 @@ namespace LDProgrammer
                     // The ini file is decoded as Shift_JIS, so the file names in it must be in
                     // that encoding.
                     Encoding enc = Encoding.GetEncoding("shift_jis");
-                    StreamReader sr = new StreamReader(fi.FullName, enc);
+                    using (StreamReader sr = new StreamReader(fi.FullName, enc))
                     while (sr.Peek() >= 0)
                     {
                         String st = sr.ReadLine();

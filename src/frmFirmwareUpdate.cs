@@ -389,6 +389,8 @@ namespace LDProgrammer
             }
             finally
             {
+                // Cleared on any exit, so a later Discovery starts the listener again.
+                udpconnect = false;
                 udpClient.Close();
             }
         }
@@ -616,6 +618,8 @@ namespace LDProgrammer
             {
                 MessageBox.Show("IP Address is not inputted.");
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
+                btn_Discovery.Enabled = true;
+                btn_Discovery.Click += new EventHandler(btn_Discovery_Click);
                 return;
             }
 

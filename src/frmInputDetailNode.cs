@@ -11,16 +11,15 @@ namespace LDProgrammer
            
 		}
 		/// <summary>
-		/// Hides the node field, tree and panel and narrows the form by 262, then moves label2 and
-		/// comboBox_logic up 32 to close the gap. Manual start position lets the caller's Location
-		/// take effect.
+		/// Hides the node field, tree and panel (OnLoad narrows the form by 262), then moves label2
+		/// and comboBox_logic up 32 to close the gap. Manual start position lets the caller's
+		/// Location take effect.
 		/// </summary>
 		public frmInputDetailNode(clsshare share, clsNodeProperty property)
 			: base(share, property)
 		{
 			InitializeComponent();
 
-			this.Size = new System.Drawing.Size(this.Width - 262, this.Height);
 		    this.panel2.Visible = false;
 		    this.label1.Visible = false;
 		    this.textBox_Node.Visible = false;

@@ -83,14 +83,14 @@ namespace LDProgrammer
                     string IP = listView1.Items[i].SubItems[1].Text;
                     for (int ColNo = 2; ColNo < listView1.Items[i].SubItems.Count; ColNo++)
                     {
-                        listView1.Items[i].SubItems[ColNo].Text = "-";
+                        Set_Cell(i, ColNo, "-");
                     }
                     //PING送信
                     PingReply PingRes = PingClass.Send(IP, 500);
                     if (PingRes.Status == IPStatus.Success)
                     {
-                        listView1.Items[i].SubItems[0].Text = "Connected";
-                        listView1.Items[i].SubItems[0].ForeColor  = System.Drawing.Color.Black;
+                        Set_Cell(i, 0, "Connected");
+                        this.Invoke(new Action(() => listView1.Items[i].SubItems[0].ForeColor = System.Drawing.Color.Black));
                         //TCPクラス
                         clstcp_com tcp = new clstcp_com(IP);
                         //接続・ログイン
@@ -101,14 +101,14 @@ namespace LDProgrammer
                             DateTime date;
                             if (tcp.Read_Heder_Information(out aaa, out date) && aaa != "")
                             {
-                                listView1.Items[i].SubItems[2].Text = aaa;
-                                listView1.Items[i].SubItems[3].Text = date.ToString();
+                                Set_Cell(i, 2, aaa);
+                                Set_Cell(i, 3, date.ToString());
                             }
                              UInt64 val;
                             //MAライフタイム
                             if (tcp.Read_Parameter_Single(20, 2, 2, out val))
                             {
-                                listView1.Items[i].SubItems[4].Text =  (val / 150).ToString("000") + "%";
+                                Set_Cell(i, 4, (val / 150).ToString("000") + "%");
                             }
 
                             //バーを進める
@@ -116,7 +116,7 @@ namespace LDProgrammer
                             //20.22  MBライフタイムパーセント残
                             if (tcp.Read_Parameter_Single(20, 22, 2, out val))
                             {
-                                listView1.Items[i].SubItems[5].Text =  (val / 150).ToString("000") + "%";
+                                Set_Cell(i, 5, (val / 150).ToString("000") + "%");
                             }
 
                             //バーを進める
@@ -124,7 +124,7 @@ namespace LDProgrammer
                             //23.8  シリアル
                             if (tcp.Read_Parameter_Single(23, 8, 4, out val))
                             {
-                                listView1.Items[i].SubItems[6].Text = val.ToString("X8");
+                                Set_Cell(i, 6, val.ToString("X8"));
                             }
                             //バーを進める
                             this.backgroundWorker1.ReportProgress(i);
@@ -134,7 +134,7 @@ namespace LDProgrammer
                             {
                                 if (val != 0)
                                 {
-                                    listView1.Items[i].SubItems[7].Text = val.ToString("X4");
+                                    Set_Cell(i, 7, val.ToString("X4"));
                                 }
                                 else
                                 {
@@ -142,11 +142,11 @@ namespace LDProgrammer
                                     {
                                         if ((val & 0xFF00) == 0)
                                         {
-                                            listView1.Items[i].SubItems[7].Text = ((val >> 16) & 0xFFFF).ToString("X4");
+                                            Set_Cell(i, 7, ((val >> 16) & 0xFFFF).ToString("X4"));
                                         }
                                         else
                                         {
-                                            listView1.Items[i].SubItems[7].Text = val.ToString("X8");
+                                            Set_Cell(i, 7, val.ToString("X8"));
                                         }
                                     }
 
@@ -157,7 +157,7 @@ namespace LDProgrammer
                             //24.2  ファームウェアバージョン(下位2バイト)
                             if (tcp.Read_Parameter_Single(24, 2, 2, out val))
                             {
-                                listView1.Items[i].SubItems[8].Text = val.ToString("X4");
+                                Set_Cell(i, 8, val.ToString("X4"));
                             }
                             //バーを進める
                             this.backgroundWorker1.ReportProgress(i);
@@ -168,7 +168,7 @@ namespace LDProgrammer
                                 if (val != 0)
                                 {
                                     if ((val & 0x80) == 0) val &= 0x1F;
-                                    listView1.Items[i].SubItems[9].Text = val.ToString("X2");
+                                    Set_Cell(i, 9, val.ToString("X2"));
                                 }
                                 else
                                 {
@@ -176,11 +176,11 @@ namespace LDProgrammer
                                     {
                                         if ((val & 0xFF00) == 0)
                                         {
-                                            listView1.Items[i].SubItems[9].Text = ((val >> 16) & 0xFFFF).ToString("X4");
+                                            Set_Cell(i, 9, ((val >> 16) & 0xFFFF).ToString("X4"));
                                         }
                                         else
                                         {
-                                            listView1.Items[i].SubItems[9].Text = val.ToString("X8");
+                                            Set_Cell(i, 9, val.ToString("X8"));
                                         }
                                     }
 
@@ -194,7 +194,7 @@ namespace LDProgrammer
                                 if (val != 0)
                                 {
                                     if ((val & 0x80) == 0) val &= 0x1F;
-                                    listView1.Items[i].SubItems[10].Text = val.ToString("X2");
+                                    Set_Cell(i, 10, val.ToString("X2"));
                                 }
                                 else
                                 {
@@ -202,11 +202,11 @@ namespace LDProgrammer
                                     {
                                         if ((val & 0xFF00) == 0)
                                         {
-                                            listView1.Items[i].SubItems[10].Text = ((val >> 16) & 0xFFFF).ToString("X4");
+                                            Set_Cell(i, 10, ((val >> 16) & 0xFFFF).ToString("X4"));
                                         }
                                         else
                                         {
-                                            listView1.Items[i].SubItems[10].Text = val.ToString("X8");
+                                            Set_Cell(i, 10, val.ToString("X8"));
                                         }
                                     }
 
@@ -218,13 +218,13 @@ namespace LDProgrammer
                             Byte[] MacBin;
                             if (tcp.Read_MAC_Address(out  MacBin))
                             {
-                                listView1.Items[i].SubItems[11].Text = "";
+                                Set_Cell(i, 11, "");
                                 if (MacBin.Length == 6)
                                 {
                                     for (int mac = 0; mac < 6; mac++)
                                     {
-                                        listView1.Items[i].SubItems[11].Text += MacBin[mac].ToString("X2");
-                                        if (mac < 5) listView1.Items[i].SubItems[11].Text += "-";
+                                        Set_Cell(i, 11, listView1.Items[i].SubItems[11].Text + MacBin[mac].ToString("X2"));
+                                        if (mac < 5) Set_Cell(i, 11, listView1.Items[i].SubItems[11].Text + "-");
                                     }
                                 }
                             }
@@ -235,8 +235,8 @@ namespace LDProgrammer
                     }
                     else //Offline
                     {
-                        listView1.Items[i].SubItems[0].Text = "Disconnected";
-                        listView1.Items[i].SubItems[0].ForeColor = System.Drawing.Color.Red;
+                        Set_Cell(i, 0, "Disconnected");
+                        this.Invoke(new Action(() => listView1.Items[i].SubItems[0].ForeColor = System.Drawing.Color.Red));
                         //バーを0-7まで進める
                         this.backgroundWorker1.ReportProgress(i);
                         this.backgroundWorker1.ReportProgress(i);
@@ -250,6 +250,14 @@ namespace LDProgrammer
 
                 }
             }
+        }
+
+        /// <summary>
+        /// Sets a cell of the list view on the UI thread, which owns the list; the worker calls it.
+        /// </summary>
+        private void Set_Cell(int row, int col, string text)
+        {
+            this.Invoke(new Action(() => listView1.Items[row].SubItems[col].Text = text));
         }
 
         /// <summary>
@@ -576,17 +584,20 @@ namespace LDProgrammer
             {
                 // ロジック読込み
                 BinaryFormatter f = new BinaryFormatter();
+                f.Binder = new clsLDDataBinder();
                 try
                 {
-                    FileStream fs = new FileStream(LogicPath + "_tmp", FileMode.Open);
-                    ld_new_7 = (clsLDData)f.Deserialize(fs);
-                    LogicName = ld_new_7.Name;
-                    // 赫夜・小型で無駄生成された値を削除
-                    Program.App.OldLogic_Addtional_Data(ref ld_new_7);
+                    using (FileStream fs = new FileStream(LogicPath + "_tmp", FileMode.Open))
+                    {
+                        ld_new_7 = (clsLDData)f.Deserialize(fs);
+                        LogicName = ld_new_7.Name;
+                        // 赫夜・小型で無駄生成された値を削除
+                        Program.App.OldLogic_Addtional_Data(ref ld_new_7);
 
-                    // ファイルクローズ
-                    fs.Close();
-                    System.IO.File.Delete(LogicPath + "_tmp");
+                        // ファイルクローズ
+                        fs.Close();
+                        System.IO.File.Delete(LogicPath + "_tmp");
+                    }
                 }
                 catch
                 {

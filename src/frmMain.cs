@@ -120,8 +120,7 @@ namespace LDProgrammer
             using (frmPropertyAddRange frm = new frmPropertyAddRange(share, Selected_Network()))
             {
                 frm.ShowDialog(this);
-                SortedDictionary<int, clsNodeProperty> existing;
-                if (frm.NodeIDs.Count == 0 || (share.network_list.TryGetValue(frm.Network_Address, out existing) && frm.NodeIDs.Any(existing.ContainsKey)))
+                if (frm.NodeIDs.Count == 0)
                 {
                     return;
                 }

@@ -645,18 +645,20 @@ namespace LDProgrammer
 				ulong gearA = (ulong)property.param["30-01"].value;
 				ulong gearB = (ulong)property.param["30-21"].value;
 
-				// Speed in rpm mode is recomputed from rpm, roller diameter and the stored gear
-				// value, which is the ratio times 100, e.g. 100 rpm, 50 mm, ratio 2.56 (256):
-				// 100*50*pi*10/256 ≈ 614.
-				property.param["30-03"].value = (ulong)Math.Round((double)MotorA_RPM[0] * diameterA * Math.PI * 10.0 / (double)gearA);
-				property.param["30-04"].value = (ulong)Math.Round((double)MotorA_RPM[1] * diameterA * Math.PI * 10.0 / (double)gearA);
-				property.param["30-05"].value = (ulong)Math.Round((double)MotorA_RPM[2] * diameterA * Math.PI * 10.0 / (double)gearA);
-				property.param["30-06"].value = (ulong)Math.Round((double)MotorA_RPM[3] * diameterA * Math.PI * 10.0 / (double)gearA);
+				// Speed in rpm mode is recomputed from rpm, roller diameter in mm (an imperial
+				// diameter is held in inches) and the stored gear value, which is the ratio times
+				// 100, e.g. 100 rpm, 50 mm, ratio 2.56 (256): 100*50*pi*10/256 ≈ 614.
+				double mmA = frmMain.unit_type ? diameterA * 25.4 : diameterA;
+				double mmB = frmMain.unit_type ? diameterB * 25.4 : diameterB;
+				property.param["30-03"].value = (ulong)Math.Round((double)MotorA_RPM[0] * mmA * Math.PI * 10.0 / (double)gearA);
+				property.param["30-04"].value = (ulong)Math.Round((double)MotorA_RPM[1] * mmA * Math.PI * 10.0 / (double)gearA);
+				property.param["30-05"].value = (ulong)Math.Round((double)MotorA_RPM[2] * mmA * Math.PI * 10.0 / (double)gearA);
+				property.param["30-06"].value = (ulong)Math.Round((double)MotorA_RPM[3] * mmA * Math.PI * 10.0 / (double)gearA);
 
-				property.param["30-23"].value = (ulong)Math.Round((double)MotorB_RPM[0] * diameterB * Math.PI * 10.0 / (double)gearB);
-				property.param["30-24"].value = (ulong)Math.Round((double)MotorB_RPM[1] * diameterB * Math.PI * 10.0 / (double)gearB);
-				property.param["30-25"].value = (ulong)Math.Round((double)MotorB_RPM[2] * diameterB * Math.PI * 10.0 / (double)gearB);
-				property.param["30-26"].value = (ulong)Math.Round((double)MotorB_RPM[3] * diameterB * Math.PI * 10.0 / (double)gearB);
+				property.param["30-23"].value = (ulong)Math.Round((double)MotorB_RPM[0] * mmB * Math.PI * 10.0 / (double)gearB);
+				property.param["30-24"].value = (ulong)Math.Round((double)MotorB_RPM[1] * mmB * Math.PI * 10.0 / (double)gearB);
+				property.param["30-25"].value = (ulong)Math.Round((double)MotorB_RPM[2] * mmB * Math.PI * 10.0 / (double)gearB);
+				property.param["30-26"].value = (ulong)Math.Round((double)MotorB_RPM[3] * mmB * Math.PI * 10.0 / (double)gearB);
 
 			}
 			else

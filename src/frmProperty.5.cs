@@ -665,6 +665,7 @@ namespace LDProgrammer
                         if (flag == true) {
 
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new clsLDDataBinder();
                             try {
                                 using (FileStream fs = new FileStream(str_logic_name + "_tmp", FileMode.Open)) {
                                     eggwhites = (clsLDData)bf.Deserialize(fs);

@@ -122,7 +122,8 @@ namespace LDProgrammer
                 }
                 else
                 {
-                    // An existing node keeps the dialog open with NodeIDs still filled.
+                    // An existing node keeps the dialog open with NodeIDs emptied, so closing it
+                    // then adds nothing.
                     if (Program.App.share.network_list.ContainsKey(Network_Address))
                     {
                         foreach (int i in NodeIDs)
@@ -130,6 +131,7 @@ namespace LDProgrammer
                             if (Program.App.share.network_list[Network_Address].ContainsKey(i))
                             {
                                 MessageBox.Show("The Node" + i.ToString() + " already exsits.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                NodeIDs.Clear();
                                 return;
                             }
                         }

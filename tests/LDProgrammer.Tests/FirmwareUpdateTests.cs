@@ -313,7 +313,15 @@ namespace LDProgrammer.Tests
                     // node 12's motor comes back with its old firmware while the program waits
                     DialogWatcher.WaitFor(() => { lock (b) return b.Params[(24, 13)] == 0x9A010203; });
                     lock (b) b.Params[(24, 13)] = 0x9A000100;
-                    DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."), 200000);
+                    var titles = new List<string>();
+                    using (var look = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        look.Tick += (s, e) => titles.Add(form.Text);
+                        look.Start();
+                        DialogWatcher.WaitFor(() => w.Messages.Contains("Firmware Update Completed."), 200000);
+                    }
+                    // the wait before the version check counts up in the title as it goes
+                    Assert.Contains(titles, t => t.StartsWith("wait") && int.Parse(t.Split(' ').Last()) < 100);
                     Assert.Contains(w.Messages, m => m.StartsWith("Do not turn off IB-E"));
                     Assert.Contains(w.Messages, m => m.StartsWith("The IBs reset after"));
                     Assert.Equal(Color.Lime, Cell(11).BackColor);

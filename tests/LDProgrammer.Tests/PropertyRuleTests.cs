@@ -113,6 +113,14 @@ namespace LDProgrammer.Tests
                         f.button1.PerformClick();
                     });
                     Assert.Equal(new ulong[] { 2453, 500, 305 }, new[] { inch.param["09-01"].value, inch.param["30-02"].value, inch.param["30-03"].value });
+                    // Saved in rpm the speed is worked out from the diameter in mm, as in metric
+                    // units: 2453 rpm on 50 mm at 12.64 : 1.
+                    Property(main, "127.0.0.2", f =>
+                    {
+                        f.radioButton_rpm.Checked = true;
+                        f.button1.PerformClick();
+                    });
+                    Assert.Equal(3048UL, inch.param["30-03"].value);
                 }
                 finally
                 {
