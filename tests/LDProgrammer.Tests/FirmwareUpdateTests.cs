@@ -278,6 +278,7 @@ namespace LDProgrammer.Tests
                     Choose(w, "button_nxp_file", Image("control.bin", 1300, A("IB-E01"), A("VER_1B")));
                     var update = Get<Button>(form, "button_nxp_uppdate");
                     Monitor.Enter(a);       // node 11 holds its answers: the update waits on it
+                    a.Stopped = true;       // as the NMT Stop, which the hold would let in too late, leaves it
                     try
                     {
                         update.PerformClick();
