@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace LDProgrammer
 {
 	/// <summary>
-	/// プログレスバーを表示するセル。Value (int) を Mimimum から Maximum の範囲でバーとして描画します。
+	/// プログレスバーを表示するセル。Value (int) を Minimum から Maximum の範囲でバーとして描画します。
 	/// </summary>
 	public class DataGridViewProgressBarCell : DataGridViewTextBoxCell
 	{
@@ -16,7 +16,7 @@ namespace LDProgrammer
 		/// <summary>
 		/// プログレスバーの最小値 (デフォルト 0)。
 		/// </summary>
-		public int Mimimum = 0;
+		public int Minimum = 0;
 
 		public DataGridViewProgressBarCell()
 		{
@@ -35,7 +35,7 @@ namespace LDProgrammer
 		{
 			DataGridViewProgressBarCell cell = (DataGridViewProgressBarCell)base.Clone();
 			cell.Maximum = this.Maximum;
-			cell.Mimimum = this.Mimimum;
+			cell.Minimum = this.Minimum;
 			return cell;
 		}
 
@@ -50,8 +50,8 @@ namespace LDProgrammer
 				val = (int)value;
 			}
 			// 範囲外の値は端で止める
-			val = Math.Max(this.Mimimum, Math.Min(this.Maximum, val));
-			double rate = (this.Maximum > this.Mimimum) ? (double)(val - this.Mimimum) / (this.Maximum - this.Mimimum) : 0.0;
+			val = Math.Max(this.Minimum, Math.Min(this.Maximum, val));
+			double rate = (this.Maximum > this.Minimum) ? (double)(val - this.Minimum) / (this.Maximum - this.Minimum) : 0.0;
 
 			// 背景と枠は標準の描画、文字はここで描く
 			base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText,

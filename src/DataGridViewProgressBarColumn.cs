@@ -28,7 +28,7 @@ namespace LDProgrammer
 			get { return base.CellTemplate; }
 			set
 			{
-				// Only this cell type is accepted, because Maximum and Mimimum cast the template
+				// Only this cell type is accepted, because Maximum and Minimum cast the template
 				// to it.
 				if (!(value is DataGridViewProgressBarCell))
 				{
@@ -74,15 +74,15 @@ namespace LDProgrammer
 		/// プログレスバーの最小の値を取得または設定します。
 		/// </summary>
         /// <value>最小値を表す System.Int32。デフォルト値は 0。</value>
-        public int Mimimum
+        public int Minimum
 		{
-			get { return ((DataGridViewProgressBarCell)this.CellTemplate).Mimimum; }
+			get { return ((DataGridViewProgressBarCell)this.CellTemplate).Minimum; }
 			set
 			{
 				// Same rule as Maximum: unchanged values return early, and existing rows get the
 				// new minimum.
-				if (this.Mimimum == value) return;
-				((DataGridViewProgressBarCell)this.CellTemplate).Mimimum = value;
+				if (this.Minimum == value) return;
+				((DataGridViewProgressBarCell)this.CellTemplate).Minimum = value;
 				if (this.DataGridView != null)
 				{
 					int count = this.DataGridView.RowCount;
@@ -90,7 +90,7 @@ namespace LDProgrammer
 					{
 						DataGridViewRow row =
 							this.DataGridView.Rows.SharedRow(index);
-						((DataGridViewProgressBarCell)row.Cells[this.Index]).Mimimum =
+						((DataGridViewProgressBarCell)row.Cells[this.Index]).Minimum =
 							value;
 					}
 				}

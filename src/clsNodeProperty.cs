@@ -20,13 +20,13 @@ namespace LDProgrammer
         public string Network_Address = "";
         public string LogicName = "";
         public string Logic_Name_Old = "";
-        public int IBE_Serise;
-        public int IBE_Serise_Old;
+        public int IBE_Series;
+        public int IBE_Series_Old;
 
         public clsNodeProperty(int ibe_series)
         {
-            IBE_Serise = ibe_series;
-            IBE_Serise_Old = ibe_series;
+            IBE_Series = ibe_series;
+            IBE_Series_Old = ibe_series;
 
             //---------- block 1 ----------
             // エラー解除方法 (jam, thermal, lock, disconnected)

@@ -21,8 +21,8 @@ namespace LDProgrammer
     ///   0x03 Reset                   none -> none
     ///   0x10 Read_Parameter_Single   [od:1][sub:1][size:1] -> [value:size]
     ///   0x11 Write_Parameter_Single  [od:1][sub:1][size:1][value:size] -> none
-    ///   0x20 Read_Heder_Information  none -> [build time:8][logic name]
-    ///   0x21 Write_Heder_Information [build time:8][logic name] -> none
+    ///   0x20 Read_Header_Information  none -> [build time:8][logic name]
+    ///   0x21 Write_Header_Information [build time:8][logic name] -> none
     ///   0x22 Read_Zip_Information    none -> [time:8][size:4][backup name]
     ///   0x23 Write_Zip_Information   [time:8][size:4][backup name] -> none
     ///   0x24 Read_Zip                [index:2] -> bytes index*506 .. (at most 506; NG past the end)
@@ -258,7 +258,7 @@ namespace LDProgrammer
         /// <summary>
         /// ノードのロジック名とビルド日時
         /// </summary>
-        public bool Read_Heder_Information(out string logic_name, out DateTime build_time)
+        public bool Read_Header_Information(out string logic_name, out DateTime build_time)
         {
             logic_name = "";
             build_time = DateTime.MinValue;
@@ -272,7 +272,7 @@ namespace LDProgrammer
             return true;
         }
 
-        public bool Write_Heder_Information(string logic_name, DateTime build_time)
+        public bool Write_Header_Information(string logic_name, DateTime build_time)
         {
             return Command(0x21, Join(ToBytes((ulong)build_time.Ticks, 8), Encoding.UTF8.GetBytes(logic_name))) != null;
         }

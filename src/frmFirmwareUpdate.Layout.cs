@@ -29,17 +29,17 @@ namespace LDProgrammer
             UPDATE_MOTOR = 2
         }
 
-        public delegate void DeleChanngeNetStatus(NETWORK_STATUS netStat);
-        public event DeleChanngeNetStatus ChangeNetStatHandle;
+        public delegate void DeleChangeNetStatus(NETWORK_STATUS netStat);
+        public event DeleChangeNetStatus ChangeNetStatHandle;
 
-        public delegate void StatusChangeHanlder();
-        public event StatusChangeHanlder StatusChanged;
+        public delegate void StatusChangeHandler();
+        public event StatusChangeHandler StatusChanged;
 
         public delegate void DeleUpdateSendResult(bool result);
-        public event DeleUpdateSendResult UpdateSendResultHandl;
+        public event DeleUpdateSendResult UpdateSendResultHandler;
 
-        private string FilteNameCtr = null;
-        private string FilteNameMtr = null;
+        private string FileNameCtr = null;
+        private string FileNameMtr = null;
 
         private int StartDelay = 2;
         private int SendDelay = 5;
@@ -102,11 +102,11 @@ namespace LDProgrammer
                                 switch (stCo[0])
                                 {
                                     case "CON":
-                                        FilteNameCtr = stCo[1];
+                                        FileNameCtr = stCo[1];
                                         break;
 
                                     case "MTR":
-                                        FilteNameMtr = stCo[1];
+                                        FileNameMtr = stCo[1];
                                         break;
 
                                     case "START":

@@ -521,17 +521,17 @@ namespace LDProgrammer
             }
 
             int nLength = bytSrc.Length;
-            bool relust = true;
+            bool result = true;
             for (int i = 0; i < nLength; i++)
             {
                 if (bytSrc[i] != bytDest[i])
                 {
-                    relust = false;
+                    result = false;
                     break;
                 }
             }
 
-            return relust;
+            return result;
         }
         /// <summary>
         /// Returns fewer than length bytes, or none, when start is near or past the end of ary1,

@@ -71,17 +71,17 @@ namespace LDProgrammer
 			}
 			property.LogicName = this.comboBox_logic.Text;
 			if (this.radioButton_ibe1.Checked)
-				property.IBE_Serise = 1;
+				property.IBE_Series = 1;
 			else if(this.radioButton_ibe2.Checked)
-				property.IBE_Serise = 2;
+				property.IBE_Series = 2;
 			else if(this.radioButton_ibe04FT.Checked)
-				property.IBE_Serise = 3;
+				property.IBE_Series = 3;
 			else
-				property.IBE_Serise = 1;
+				property.IBE_Series = 1;
 			//------------------モータパラメータ------------------
 			Set_Motor_Parameter();
 			//------------------モータパラメータ------------------
-			Ser_Error_Clear();
+			Set_Error_Clear();
 			Set_Correspondent_IP();
 			Set_Motor_Acce_Dece();
 			//------------------DataGrid------------------

@@ -99,7 +99,7 @@ namespace LDProgrammer
                             //接続であればソフト名取得
                             String aaa = "";
                             DateTime date;
-                            if (tcp.Read_Heder_Information(out aaa, out date) && aaa != "")
+                            if (tcp.Read_Header_Information(out aaa, out date) && aaa != "")
                             {
                                 Set_Cell(i, 2, aaa);
                                 Set_Cell(i, 3, date.ToString());
@@ -435,10 +435,10 @@ namespace LDProgrammer
                     TCP.Closed();
                     if (readMAStf && readMBStf)
                     {
-                        var raifeTimeWrite = new frmLifeTimeWrite(IPStr, LifeTimeStrMA, LifeTimeStrMB);
-                        raifeTimeWrite.Text = IPStr;
-                        raifeTimeWrite.ShowDialog();
-                        raifeTimeWrite.Close();
+                        var lifeTimeWrite = new frmLifeTimeWrite(IPStr, LifeTimeStrMA, LifeTimeStrMB);
+                        lifeTimeWrite.Text = IPStr;
+                        lifeTimeWrite.ShowDialog();
+                        lifeTimeWrite.Close();
                         return;
                     }
                     if (MessageBox.Show("Read Failed", "Error", MessageBoxButtons.RetryCancel) == DialogResult.Cancel) return;
@@ -482,7 +482,7 @@ namespace LDProgrammer
             Int32 ZipAllLength = 0;
             clstcp_com TCP = new clstcp_com(IP);
             TCP.Connect();
-            TCP.Read_Heder_Information(out LogicName, out LogicBuildDate);
+            TCP.Read_Header_Information(out LogicName, out LogicBuildDate);
             result = TCP.Read_Zip_Information(out LogicBackupNameNew, out LogicBackupDateNew, out ZipAllLength);
             System.Console.WriteLine(LogicBackupNameNew + ", " + ZipAllLength);
             TCP.Closed();
@@ -500,7 +500,7 @@ namespace LDProgrammer
                 MessageBox.Show("There is no logic that can be loaded.", IP);
                 return;
             }
-            LogicPath = frmMain.FilePass + "\\logic\\" + LogicName;
+            LogicPath = frmMain.FilePath + "\\logic\\" + LogicName;
 
             // バックアップのロジックと差があった場合バックアップでもいいか聞く
             if (LogicName != LogicBackupNameNew || LogicBuildDate != LogicBackupDateNew)
@@ -515,7 +515,7 @@ namespace LDProgrammer
                 {
                     case DialogResult.OK:
                         LogicName = LogicBackupNameNew;
-                        LogicPath = frmMain.FilePass + "\\logic\\" + LogicName;
+                        LogicPath = frmMain.FilePath + "\\logic\\" + LogicName;
                         break;
                     default:
                         return;
@@ -592,7 +592,7 @@ namespace LDProgrammer
                         ld_new_7 = (clsLDData)f.Deserialize(fs);
                         LogicName = ld_new_7.Name;
                         // 赫夜・小型で無駄生成された値を削除
-                        Program.App.OldLogic_Addtional_Data(ref ld_new_7);
+                        Program.App.OldLogic_Additional_Data(ref ld_new_7);
 
                         // ファイルクローズ
                         fs.Close();
@@ -671,7 +671,7 @@ namespace LDProgrammer
                     case 2:
                         share.ld_list.Add(ld_new_7.Name, ld_new_7);
                         MessageBox.Show("Completed.");
-                        Program.App.Tree_Reflesh();
+                        Program.App.Tree_Refresh();
                         return;
                 }
             }

@@ -30,7 +30,7 @@ namespace LDProgrammer
         /// </summary>
         internal static bool Logic_Download(clstcp_com tcp, clsshare share, clsLDData ld, Action<int> progress)
         {
-            if (!tcp.Write_Heder_Information(ld.Name, ld.build_date)) return false;
+            if (!tcp.Write_Header_Information(ld.Name, ld.build_date)) return false;
             progress(10);
             if (!share.backup_flag)
             {
@@ -39,7 +39,7 @@ namespace LDProgrammer
             }
 
             // バックアップ用 ZIP の作成
-            string path = frmMain.FilePass + "\\logic\\" + ld.Name + "_WRITE";
+            string path = frmMain.FilePath + "\\logic\\" + ld.Name + "_WRITE";
             byte[] zip = null;
             try
             {

@@ -19,28 +19,28 @@ namespace LDProgrammer
         /// <summary>
         /// Basic IP address mode: only the last two octets of a correspondent address are typed.
         /// </summary>
-        public static bool ipadress_basic;
+        public static bool ipaddress_basic;
         /// <summary>
-        /// The program's folder; logic files go to FilePass\logic\.
+        /// The program's folder; logic files go to FilePath\logic\.
         /// </summary>
-        public static string FilePass = "";
+        public static string FilePath = "";
         public clsshare share = new clsshare();
 
         public frmMain()
         {
             InitializeComponent();
-            FilePass = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
-            Directory.CreateDirectory(Path.Combine(FilePass, "logic"));
+            FilePath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+            Directory.CreateDirectory(Path.Combine(FilePath, "logic"));
             inchToolStripMenuItem.Checked = unit_type;
-            basicIPAddressToolStripMenuItem.Checked = ipadress_basic;
-            Tree_Reflesh();
+            basicIPAddressToolStripMenuItem.Checked = ipaddress_basic;
+            Tree_Refresh();
         }
 
         /// <summary>
         /// Rebuilds the tree: "Network" holds each network address with its nodes (Tag = the
         /// clsNodeProperty), "Logic" holds each logic of share.ld_list (Tag = the clsLDData).
         /// </summary>
-        public void Tree_Reflesh()
+        public void Tree_Refresh()
         {
             treeView1.BeginUpdate();
             treeView1.Nodes.Clear();
@@ -68,7 +68,7 @@ namespace LDProgrammer
         /// A logic saved by an older version lacks the comment arrays or the rung list; they are
         /// added empty so the dialogs can use it.
         /// </summary>
-        public void OldLogic_Addtional_Data(ref clsLDData ld)
+        public void OldLogic_Additional_Data(ref clsLDData ld)
         {
             if (ld == null)
             {
@@ -132,7 +132,7 @@ namespace LDProgrammer
                 }
                 foreach (int id in frm.NodeIDs)
                 {
-                    clsNodeProperty node = new clsNodeProperty(base_property.IBE_Serise);
+                    clsNodeProperty node = new clsNodeProperty(base_property.IBE_Series);
                     foreach (KeyValuePair<string, clsItem> item in base_property.param)
                     {
                         if (node.param.ContainsKey(item.Key))
@@ -143,13 +143,13 @@ namespace LDProgrammer
                     }
                     node.LogicName = base_property.LogicName;
                     node.Logic_Name_Old = base_property.LogicName;
-                    node.IBE_Serise_Old = node.IBE_Serise;
+                    node.IBE_Series_Old = node.IBE_Series;
                     node.IP_Address = octets[0] + "." + octets[1] + "." + octets[2] + "." + id.ToString();
                     node.Network_Address = frm.Network_Address;
                     share.network_list[frm.Network_Address][id] = node;
                 }
             }
-            Tree_Reflesh();
+            Tree_Refresh();
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace LDProgrammer
             {
                 frm.ShowDialog(this);
             }
-            Tree_Reflesh();
+            Tree_Refresh();
         }
 
         private void treeView1_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -207,7 +207,7 @@ namespace LDProgrammer
         private void basicIPAddressToolStripMenuItem_Click(object sender, EventArgs e)
         {
             basicIPAddressToolStripMenuItem.Checked = !basicIPAddressToolStripMenuItem.Checked;
-            ipadress_basic = basicIPAddressToolStripMenuItem.Checked;
+            ipaddress_basic = basicIPAddressToolStripMenuItem.Checked;
         }
     }
 }

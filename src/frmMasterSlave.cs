@@ -9,7 +9,7 @@ namespace LDProgrammer
     /// Sets a node Master, Slave of a chosen master, or PLC. The node mode is 10-02 (0 master,
     /// 1 slave, 2 PLC), a slave's master is 10-01 (the master's IP as a number), and a master
     /// lists its slaves in 11-15..11-21 (seven at most, packed to the front: frmProperty's
-    /// TreeView_Reflesh stops at the first empty slot). DialogResult.OK when applied.
+    /// TreeView_Refresh stops at the first empty slot). DialogResult.OK when applied.
     /// </summary>
     public partial class frmMasterSlave : Form
     {

@@ -191,7 +191,7 @@ namespace LDProgrammer
             frmWriteAll fc = new frmWriteAll(share);
             fc.ShowDialog();
             Read_Parameter();                         // バックアップ情報読み込み
-            this.TreeView_Reflesh();
+            this.TreeView_Refresh();
 
             // 量産チェック反映
             this.chkBackup.Checked = share.backup_flag;
@@ -342,7 +342,7 @@ namespace LDProgrammer
                     {
                         for (int ii = 0; ii < 4; ii++)
                         {
-                            MotorA_RPM[ii] = RPM_Caliculration(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[ii]);
+                            MotorA_RPM[ii] = RPM_Calculation(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[ii]);
                         }
                     }
                 }
@@ -361,49 +361,49 @@ namespace LDProgrammer
                     {
                         for (int ii = 0; ii < 4; ii++)
                         {
-                            MotorB_RPM[ii] = RPM_Caliculration(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[ii]);
+                            MotorB_RPM[ii] = RPM_Calculation(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[ii]);
                         }
                     }
                 }
                 else if (tb == this.textBox_MA_speed1)
                 {
                     if (this.radioButton_psec.Checked == true) speedA[0] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedA[0] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorA_RPM[0] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[0]);
+                    this.MotorA_RPM[0] = this.RPM_Calculation(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[0]);
                 }
                 else if (tb == this.textBox_MA_speed2)
                 {
                     if (this.radioButton_psec.Checked == true) speedA[1] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedA[1] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorA_RPM[1] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[1]);
+                    this.MotorA_RPM[1] = this.RPM_Calculation(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[1]);
                 }
                 else if (tb == this.textBox_MA_speed3)
                 {
                     if (this.radioButton_psec.Checked == true) speedA[2] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedA[2] = Convert.ToDouble(tb.Text,this.cultureinfo);
-                    this.MotorA_RPM[2] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[2]);
+                    this.MotorA_RPM[2] = this.RPM_Calculation(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[2]);
                 }
                 else if (tb == this.textBox_MA_speed4)
                 {
                     if (this.radioButton_psec.Checked == true) speedA[3] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedA[3] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorA_RPM[3] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[3]);
+                    this.MotorA_RPM[3] = this.RPM_Calculation(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[3]);
                 }
                 else if (tb == this.textBox_MB_speed1)
                 {
                     if (this.radioButton_psec.Checked == true) speedB[0] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedB[0] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorB_RPM[0] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[0]);
+                    this.MotorB_RPM[0] = this.RPM_Calculation(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[0]);
                 }
                 else if (tb == this.textBox_MB_speed2)
                 {
                     if (this.radioButton_psec.Checked == true) speedB[1] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedB[1] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorB_RPM[1] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[1]);
+                    this.MotorB_RPM[1] = this.RPM_Calculation(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[1]);
                 }
                 else if (tb == this.textBox_MB_speed3)
                 {
                     if (this.radioButton_psec.Checked == true) speedB[2] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedB[2] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorB_RPM[2] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[2]);
+                    this.MotorB_RPM[2] = this.RPM_Calculation(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[2]);
                 }
                 else if (tb == this.textBox_MB_speed4)
                 {
                     if (this.radioButton_psec.Checked == true) speedB[3] = Convert.ToDouble(tb.Text, this.cultureinfo) * 60; else speedB[3] = Convert.ToDouble(tb.Text, this.cultureinfo);
-                    this.MotorB_RPM[3] = this.RPM_Caliculration(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[3]);
+                    this.MotorB_RPM[3] = this.RPM_Calculation(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[3]);
                 }
             }
         }
@@ -465,7 +465,7 @@ namespace LDProgrammer
                 {
                     for (int ii = 0; ii < 4; ii++)
                     {
-                        MotorA_RPM[ii] = RPM_Caliculration(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[ii]);
+                        MotorA_RPM[ii] = RPM_Calculation(Convert.ToDouble(textBox_gearA.Text, cultureinfo), diameterA, speedA[ii]);
                     }
                 }
                 catch { }
@@ -491,7 +491,7 @@ namespace LDProgrammer
                 {
                     for (int ii = 0; ii < 4; ii++)
                     {
-                        MotorB_RPM[ii] = RPM_Caliculration(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[ii]);
+                        MotorB_RPM[ii] = RPM_Calculation(Convert.ToDouble(textBox_gearB.Text, cultureinfo), diameterB, speedB[ii]);
                     }
                 }
                 catch { }
@@ -530,7 +530,7 @@ namespace LDProgrammer
                 if (ip_minus == 0) ip_minus = 254;
 
                 // Address1
-                if (frmMain.ipadress_basic)
+                if (frmMain.ipaddress_basic)
                 {
                     this.Address1.IP_1 = ip_array[0];
                     this.Address1.IP_2 = ip_array[1];
@@ -544,7 +544,7 @@ namespace LDProgrammer
                 this.Address1.IP_4 = ip_minus.ToString();
 
                 // Address2
-                if (frmMain.ipadress_basic)
+                if (frmMain.ipaddress_basic)
                 {
                     this.Address2.IP_1 = ip_array[0];
                     this.Address2.IP_2 = ip_array[1];
@@ -606,7 +606,7 @@ namespace LDProgrammer
                 int i_backup_date_Size = 0;
                 clstcp_com com = new clstcp_com(str);
                 com.Connect();
-                com.Read_Heder_Information(out str2, out dt_build_time);
+                com.Read_Header_Information(out str2, out dt_build_time);
                 flag = com.Read_Zip_Information(out str_backup_name, out dt_back_time, out i_backup_date_Size);
                 Console.WriteLine(str_backup_name + ", " + i_backup_date_Size);
                 com.Closed();
@@ -618,12 +618,12 @@ namespace LDProgrammer
                     if ((str_backup_name == "") || (str_backup_name == "NA")) {
                         MessageBox.Show("There is no logic that can be loaded.", str);
                     } else {
-                        str_logic_name = frmMain.FilePass + @"\logic\" + str2;
+                        str_logic_name = frmMain.FilePath + @"\logic\" + str2;
                         // バックアップとメモリ情報が違ったら
                         if ((str2 != str_backup_name) || (dt_build_time != dt_back_time)) {
                             if (MessageBox.Show("Logic" + "\n  Logic name : " + str2 + "\n  Build time : " + dt_build_time + "\nBackup" + "\n  Logic name : " + str_backup_name + "\n  Build time : " + dt_back_time + "\n\nThere is a possibility that the logic and the backup are different.\nDo you want to load \"" + str_backup_name + "\" ?", "Confirm load ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
                                 str2 = str_backup_name;
-                                str_logic_name = frmMain.FilePass + @"\logic\" + str2;
+                                str_logic_name = frmMain.FilePath + @"\logic\" + str2;
                             } else {
                                 return;
                             }
@@ -670,7 +670,7 @@ namespace LDProgrammer
                                 using (FileStream fs = new FileStream(str_logic_name + "_tmp", FileMode.Open)) {
                                     eggwhites = (clsLDData)bf.Deserialize(fs);
                                     str2 = eggwhites.Name;
-                                    Program.App.OldLogic_Addtional_Data(ref eggwhites);//アドディショナルロジックの追加。
+                                    Program.App.OldLogic_Additional_Data(ref eggwhites);//アドディショナルロジックの追加。
                                     fs.Close();
                                     System.IO.File.Delete(str_logic_name + "_tmp");
                                 }
@@ -717,7 +717,7 @@ namespace LDProgrammer
                                 case 2://上書き無しで読み込む
                                     share.ld_list.Add(eggwhites.Name, eggwhites);
                                     MessageBox.Show("Completed.");
-                                    Program.App.Tree_Reflesh();
+                                    Program.App.Tree_Refresh();
                                     break;
                                 default:
                                     break;

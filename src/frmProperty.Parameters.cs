@@ -154,7 +154,7 @@ namespace LDProgrammer
 			if (this.DesignMode)
 				return;
 
-			TreeView_Reflesh();
+			TreeView_Refresh();
 			comboBox_logic.Items.Add("NA");
 			foreach (string ld_name in share.ld_list.Keys)
 				comboBox_logic.Items.Add(ld_name);
@@ -174,7 +174,7 @@ namespace LDProgrammer
 
 			Cursor.Current = Cursors.Default;
 			this.Activate();
-			if (frmMain.ipadress_basic)
+			if (frmMain.ipaddress_basic)
 			{
 				// Basic address mode hides transmit addresses.
 				groupBox_Transmit.Visible = false;
@@ -201,21 +201,21 @@ namespace LDProgrammer
 				{
 					case 0:
 						radioButton_ibe1.Checked = true;
-						property.IBE_Serise = 1;
+						property.IBE_Series = 1;
 						break;
 					case 1:
 						radioButton_ibe2.Checked = true;
-						property.IBE_Serise = 2;
+						property.IBE_Series = 2;
 						break;
 					case 2:
 						radioButton_ibe04FT.Checked = true;
-						property.IBE_Serise = 3;
+						property.IBE_Series = 3;
 						break;
 				}
 				else
 				{
 					radioButton_ibe1.Checked = true;
-					property.IBE_Serise = 1;
+					property.IBE_Series = 1;
 				}
 
 				textBox_Node.Text = property.IP_Address;
@@ -250,7 +250,7 @@ namespace LDProgrammer
 				// These calls run in this order inside the outer try, so a failure in one leaves
 				// the later groups unread.
 				Read_Motor_Parameter();
-				Read_Error_Celar();
+				Read_Error_Clear();
 				Read_Correspondent_IP();
 				Get_Motor_Acce_Dece();
 				Get_DataGrid_Value();
@@ -347,7 +347,7 @@ namespace LDProgrammer
 			}
 		}
 
-		private void Read_Error_Celar()
+		private void Read_Error_Clear()
 		{
 			cmb_jam_clear.SelectedIndex = (int)property.param["01-01"].value;
 			cmb_thermal_clear.SelectedIndex = (int)property.param["01-02"].value;
@@ -359,7 +359,7 @@ namespace LDProgrammer
 		{
 			try
 			{
-				if (frmMain.ipadress_basic)
+				if (frmMain.ipaddress_basic)
 				{
 					// In basic address mode multicast is forced on before the check boxes are set.
 					property.param["30-30"].value = 1;
@@ -387,7 +387,7 @@ namespace LDProgrammer
 						// In basic address mode the first two octets of a non-empty peer are
 						// replaced with the node's own, so only the last two come from the stored
 						// value.
-						if(ci.Get_IP_Value()!=0 && frmMain.ipadress_basic)
+						if(ci.Get_IP_Value()!=0 && frmMain.ipaddress_basic)
 						{
 							string[] ip_addr = property.IP_Address.Split('.');
 							ci.IP_1 = ip_addr[0];
@@ -693,7 +693,7 @@ namespace LDProgrammer
 
 		}
 
-		internal void Ser_Error_Clear()
+		internal void Set_Error_Clear()
 		{
 			// An unselected combo (index -1) leaves the stored value unchanged.
 			if (cmb_jam_clear.SelectedIndex >= 0)
@@ -723,7 +723,7 @@ namespace LDProgrammer
 				if (gbox_Correspondent.Controls.ContainsKey(ci_name))
 				{
 					uctlIPaddress ci = (uctlIPaddress)gbox_Correspondent.Controls[ci_name];
-					if (frmMain.ipadress_basic)
+					if (frmMain.ipaddress_basic)
 					{
 						// An empty peer entry leaves its stored address as it was.
 						if (ci.Get_IP_Value() != 0)

@@ -46,29 +46,29 @@ namespace LDProgrammer
                 property.LogicName = comboBox_logic.Text;
                 if (radioButton_ibe1.Checked)
                 {
-                    property.IBE_Serise = 1;
+                    property.IBE_Series = 1;
                 }
                 else if (radioButton_ibe2.Checked)
                 {
-                    property.IBE_Serise = 2;
+                    property.IBE_Series = 2;
                 }
                 else if (radioButton_ibe04FT.Checked)
                 {
-                    property.IBE_Serise = 3;
+                    property.IBE_Series = 3;
                 }
                 else
                 {
-                    property.IBE_Serise = 1;
+                    property.IBE_Series = 1;
                 }
                 // These helpers run after the combobox values are applied. "30-32" is written
                 // after them, so the radio button choice is what ends up stored even if a helper
                 // touched that key.
                 Set_Motor_Parameter();
-                Ser_Error_Clear();
+                Set_Error_Clear();
                 Set_Correspondent_IP();
                 Set_Motor_Acce_Dece();
                 Set_DataGrid_Value();
-                // Keeps parameter "30-32" equal to IBE_Serise. When no series radio button is
+                // Keeps parameter "30-32" equal to IBE_Series. When no series radio button is
                 // checked, both fall back to 1.
                 if (radioButton_ibe1.Checked)
                 {
@@ -134,7 +134,7 @@ namespace LDProgrammer
         }
         /// <summary>
         /// Same apply sequence as the save button, without validation or closing. Used before a
-        /// write so the device gets the values shown on screen. Unlike the save path, IBE_Serise
+        /// write so the device gets the values shown on screen. Unlike the save path, IBE_Series
         /// and "30-32" are left unchanged when no series radio button is checked.
         /// </summary>
         private void Data_Set()
@@ -164,21 +164,21 @@ namespace LDProgrammer
                 }
                 if (radioButton_ibe1.Checked)
                 {
-                    property.IBE_Serise = 1;
+                    property.IBE_Series = 1;
                     property.param["30-32"].value = 1;
                 }
                 else if (radioButton_ibe2.Checked)
                 {
-                    property.IBE_Serise = 2;
+                    property.IBE_Series = 2;
                     property.param["30-32"].value = 2;
                 }
                 else if (radioButton_ibe04FT.Checked)
                 {
-                    property.IBE_Serise = 3;
+                    property.IBE_Series = 3;
                     property.param["30-32"].value = 3;
                 }
                 Set_Motor_Parameter();
-                Ser_Error_Clear();
+                Set_Error_Clear();
                 Set_Correspondent_IP();
                 Set_Motor_Acce_Dece();
                 Set_DataGrid_Value();
@@ -198,7 +198,7 @@ namespace LDProgrammer
         {
             foreach (KeyValuePair<string, clsNodeProperty> item0 in node_list)
             {
-                item0.Value.IBE_Serise = item0.Value.IBE_Serise_Old;
+                item0.Value.IBE_Series = item0.Value.IBE_Series_Old;
                 item0.Value.LogicName = item0.Value.Logic_Name_Old;
                 foreach (KeyValuePair<string, clsItem> item1 in item0.Value.param)
                 {
@@ -299,7 +299,7 @@ namespace LDProgrammer
         /// to 3820. In the unit_type branch, diameter is divided by 12 instead of speed being
         /// multiplied by 1000.
         /// </summary>
-        private ulong RPM_Caliculration(double gear, double diameter, double speed)
+        private ulong RPM_Calculation(double gear, double diameter, double speed)
         {
             try
             {
@@ -319,7 +319,7 @@ namespace LDProgrammer
             catch { return 0; }
         }
         /// <summary>
-        /// Inverse of RPM_Caliculration. Metric example: rpm 3820, diameter 50, gear 10 gives
+        /// Inverse of RPM_Calculation. Metric example: rpm 3820, diameter 50, gear 10 gives
         /// 3820*50/1000*pi/10 = 60.0.
         /// </summary>
         private double Speed_Calculation(double gear, double diameter, ulong rpm)
@@ -430,7 +430,7 @@ namespace LDProgrammer
                     var ret2 = tcp_obj.Read_Parameter_All(3);
                     string ret3 = "";
                     DateTime when;
-                    tcp_obj.Read_Heder_Information(out ret3, out when);
+                    tcp_obj.Read_Header_Information(out ret3, out when);
 
                     tcp_obj.Closed();
                     // Blocks 1 and 2 are required. A missing block 3 only leaves the OD 0x10–0x13
@@ -508,7 +508,7 @@ namespace LDProgrammer
                         {
                             property.LogicName = "NA";
                         }
-                        TreeView_Reflesh();
+                        TreeView_Refresh();
                     }
                     else
                     {

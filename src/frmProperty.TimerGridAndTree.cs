@@ -649,7 +649,7 @@ namespace LDProgrammer
             frmMasterSlave fms = new frmMasterSlave(selectedNode, master_list, node_list);
             if (DialogResult.OK == fms.ShowDialog(this))
             {
-                TreeView_Reflesh();
+                TreeView_Refresh();
             }
 
         }
@@ -746,7 +746,7 @@ namespace LDProgrammer
                 return (0);
             }
         }
-        private void TreeView_Reflesh()
+        private void TreeView_Refresh()
         {
             List<string> exp_tree = new List<string>();
             foreach (TreeNode item in this.treeView1.Nodes)

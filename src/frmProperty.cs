@@ -330,7 +330,7 @@ namespace LDProgrammer
                     }
                     // Same baseline for series and logic name, which are kept outside the param
                     // table.
-                    each_node.Value.IBE_Serise_Old = each_node.Value.IBE_Serise;
+                    each_node.Value.IBE_Series_Old = each_node.Value.IBE_Series;
                     each_node.Value.Logic_Name_Old = each_node.Value.LogicName;
                     // Dictionary.Add throws on a duplicate key. Two nodes with the same IP
                     // address, even on different networks, make the constructor fail.
@@ -412,7 +412,7 @@ namespace LDProgrammer
 
             // In basic IP address mode, widen groupBox8 to the error group's width plus a 20-pixel
             // margin.
-            if (frmMain.ipadress_basic)
+            if (frmMain.ipaddress_basic)
             {
                 groupBox8.Width = gbox_error.Width + 20;
             }

@@ -29,7 +29,7 @@ namespace LDProgrammer
             {
                 detail = new frmInputDetailNode(share, base_property);
                 detail.FormClosed += new FormClosedEventHandler(detail_FormClosed);
-                base_property.IP_Address = uctlIPaddress1.Get_Address(0) + "." + uctlIPaddress1.Get_Address(1) + "." + uctlIPaddress1.Get_Address(2) + ".1";
+                base_property.IP_Address = uctlIPaddress1.Get_Octet(0) + "." + uctlIPaddress1.Get_Octet(1) + "." + uctlIPaddress1.Get_Octet(2) + ".1";
                 detail.Location = new System.Drawing.Point(this.Location.X + this.Width, this.Location.Y);
                 detail.Show();
             }

@@ -141,7 +141,7 @@ namespace LDProgrammer
         /// <summary>
         /// Text of one octet, 0-based.
         /// </summary>
-        public string Get_Address(int octet)
+        public string Get_Octet(int octet)
         {
             return boxes[octet].Text;
         }

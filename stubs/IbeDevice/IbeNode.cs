@@ -204,9 +204,9 @@ namespace IbeDevice
                     if (data.Length < 3 || data[2] < 1 || data[2] > 8 || data.Length != 3 + data[2]) return null;
                     Params[(data[0], data[1])] = Value(data, 3, data[2]);
                     return none;
-                case 0x20:      // Read_Heder_Information
+                case 0x20:      // Read_Header_Information
                     return Concat(Bytes((ulong)BuildTime.Ticks, 8), Encoding.UTF8.GetBytes(LogicName));
-                case 0x21:      // Write_Heder_Information
+                case 0x21:      // Write_Header_Information
                     if (data.Length < 8) return null;
                     BuildTime = new DateTime((long)Value(data, 0, 8));
                     LogicName = Encoding.UTF8.GetString(data, 8, data.Length - 8);

@@ -36,7 +36,7 @@ namespace LDProgrammer.Tests
                 list[int.Parse(ip.Split('.')[3])] = new clsNodeProperty(1) { IP_Address = ip, Network_Address = "127.0.0.0" };
             }
             main.share.network_list["127.0.0.0"] = list;
-            main.Tree_Reflesh();
+            main.Tree_Refresh();
             main.Show();
             return main;
         }

@@ -51,7 +51,7 @@ namespace LDProgrammer.Tests
             }
             if (!main.share.network_list.ContainsKey(Net)) main.share.network_list[Net] = new SortedDictionary<int, clsNodeProperty>();
             main.share.network_list[Net][host] = new clsNodeProperty(1) { IP_Address = dev.Address, Network_Address = Net, LogicName = logic };
-            main.Tree_Reflesh();
+            main.Tree_Refresh();
             return dev;
         }
 

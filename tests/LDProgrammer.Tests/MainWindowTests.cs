@@ -30,14 +30,14 @@ namespace LDProgrammer.Tests
             using (var main = Start())
             {
                 Assert.True(main.IsMdiContainer);
-                Assert.True(Directory.Exists(Path.Combine(frmMain.FilePass, "logic")));
+                Assert.True(Directory.Exists(Path.Combine(frmMain.FilePath, "logic")));
                 var menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).ToList();
                 Assert.Subset(new HashSet<ToolStripItem>(menu), new HashSet<ToolStripItem> { main.addNodesToolStripMenuItem, main.propertyToolStripMenuItem,
                     main.informationToolStripMenuItem, main.firmwareUpdateToolStripMenuItem, main.inchToolStripMenuItem, main.basicIPAddressToolStripMenuItem });
 
                 Node(main, 1);
                 main.share.ld_list["L1"] = new clsLDData { Name = "L1" };
-                main.Tree_Reflesh();
+                main.Tree_Refresh();
                 TreeNodeCollection tree = main.treeView1.Nodes;
                 Assert.Equal("127.0.0.0", tree[0].Nodes[0].Text);
                 Assert.Equal("127.0.0.1", tree[0].Nodes[0].Nodes[0].Text);
@@ -147,7 +147,7 @@ namespace LDProgrammer.Tests
                     node.param["11-01"].value = Ip("225.0.1.2");
                     main.inchToolStripMenuItem.PerformClick();
                     main.basicIPAddressToolStripMenuItem.PerformClick();
-                    Assert.True(frmMain.unit_type && frmMain.ipadress_basic);
+                    Assert.True(frmMain.unit_type && frmMain.ipaddress_basic);
                     Property(main, "127.0.0.1", f =>
                     {
                         Assert.Equal(new[] { "inch", "ft/min", "1.97", "ft/s2" }, new[] { f.label15.Text, f.label17.Text, f.textBox_diameterA.Text, (string)f.cmb_ma_cw_mode.Items[1] });
@@ -168,7 +168,7 @@ namespace LDProgrammer.Tests
                 finally
                 {
                     frmMain.unit_type = false;
-                    frmMain.ipadress_basic = false;
+                    frmMain.ipaddress_basic = false;
                 }
             }
         }

@@ -20,7 +20,7 @@ namespace LDProgrammer.Tests
         public static frmMain Start()
         {
             frmMain.unit_type = false;
-            frmMain.ipadress_basic = false;
+            frmMain.ipaddress_basic = false;
             Program.App = new frmMain();
             Program.App.Show();
             return Program.App;
@@ -69,7 +69,7 @@ namespace LDProgrammer.Tests
         /// </summary>
         public static List<string> Property(frmMain main, string ip, Action<frmProperty> body, Func<string, DialogResult?> answer = null)
         {
-            main.Tree_Reflesh();
+            main.Tree_Refresh();
             main.treeView1.SelectedNode = Find(main.treeView1.Nodes, ip);
             return Modal(() => main.propertyToolStripMenuItem.PerformClick(), body, answer);
         }
