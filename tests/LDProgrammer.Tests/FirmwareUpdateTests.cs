@@ -15,7 +15,7 @@ using static LDProgrammer.Tests.Fields;
 namespace LDProgrammer.Tests
 {
     /// <summary>
-    /// Firmware Update window (jobs 23-26) against stand-in nodes on 127.0.0.x: discovery by UDP
+    /// Firmware Update window against stand-in nodes on 127.0.0.x: discovery by UDP
     /// broadcast from 127.0.0.1, then the update over TCP.
     /// </summary>
     public class FirmwareUpdateTests : IDisposable

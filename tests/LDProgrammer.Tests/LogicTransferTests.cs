@@ -13,7 +13,7 @@ using static LDProgrammer.Tests.Fields;
 namespace LDProgrammer.Tests
 {
     /// <summary>
-    /// Jobs 14, 15, 16, 22 and 27: logic download, Write All, logic load, against stand-in nodes.
+    /// Logic download, Write All, logic load, against stand-in nodes.
     /// </summary>
     public class LogicTransferTests : IDisposable
     {
@@ -134,7 +134,7 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void Job14_LogicDownloadSendsNameAndBackup()
+        public void LogicDownloadSendsNameAndBackup()
         {
             var dev = Node(41);
             main.share.ld_list["L14"] = Logic("L14");
@@ -147,7 +147,7 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void Job15_WriteAllWritesParametersLogicAndResetsEveryNode()
+        public void WriteAllWritesParametersLogicAndResetsEveryNode()
         {
             var a = Node(42, "L15");
             var b = Node(43);
@@ -168,7 +168,7 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void Job27_WriteAllDrawsProgressBarPerNode()
+        public void WriteAllDrawsProgressBarPerNode()
         {
             var a = Node(44);
             Node(45, start: false);     // nobody answers there
@@ -195,7 +195,7 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void Job16_LogicLoadFromPropertyDialog()
+        public void LogicLoadFromPropertyDialog()
         {
             var dev = Node(46);
             Hold(dev, Logic("L16", "w16"));
@@ -206,7 +206,7 @@ namespace LDProgrammer.Tests
         }
 
         [Fact]
-        public void Job22_LogicLoadFromInformationWindow()
+        public void LogicLoadFromInformationWindow()
         {
             var dev = Node(47);
             Hold(dev, Logic("L22", "w22"));

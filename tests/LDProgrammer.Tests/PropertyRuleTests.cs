@@ -7,7 +7,7 @@ using static LDProgrammer.Tests.PropertyUi;
 namespace LDProgrammer.Tests
 {
     /// <summary>
-    /// The rules the Property dialog's jobs rest on: the OK checks, the tree placement, the
+    /// The rules the Property dialog's tasks rest on: the OK checks, the tree placement, the
     /// speed/rpm conversions, the grid value rules and the master's slave slots.
     /// </summary>
     public class PropertyRuleTests

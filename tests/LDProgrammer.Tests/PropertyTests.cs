@@ -8,7 +8,7 @@ using static LDProgrammer.Tests.PropertyUi;
 namespace LDProgrammer.Tests
 {
     /// <summary>
-    /// The Property dialog's jobs, each opened from the main window on a selected node.
+    /// The Property dialog's tasks, each opened from the main window on a selected node.
     /// </summary>
     public class PropertyTests
     {
