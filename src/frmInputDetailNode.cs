@@ -60,11 +60,11 @@ namespace LDProgrammer
 				{
 					if (ctrl is excombobox)
 					{
-						excombobox exccbox = (excombobox)ctrl;
-						int index = exccbox.Index;
-						int subindex = exccbox.SubIndex;
+						excombobox combo = (excombobox)ctrl;
+						int index = combo.Index;
+						int subindex = combo.SubIndex;
 						string key = index.ToString("00") + "-" + subindex.ToString("00");
-						property.param[key].value = exccbox.Get_Value();
+						property.param[key].value = combo.Get_Value();
 					}
 				}
 				catch { }

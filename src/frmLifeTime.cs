@@ -74,7 +74,7 @@ namespace LDProgrammer
         /// <param name="e"></param>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            using (var PingClass = new Ping())
+            using (var ping = new Ping())
             {
                 for (int i = 0; i < listView1.Items.Count; i++)
                 {
@@ -86,7 +86,7 @@ namespace LDProgrammer
                         Set_Cell(i, ColNo, "-");
                     }
                     //PING送信
-                    PingReply PingRes = PingClass.Send(IP, 500);
+                    PingReply PingRes = ping.Send(IP, 500);
                     if (PingRes.Status == IPStatus.Success)
                     {
                         Set_Cell(i, 0, "Connected");
@@ -97,11 +97,11 @@ namespace LDProgrammer
                         if (tcp.Connect())
                         {
                             //接続であればソフト名取得
-                            String aaa = "";
+                            String logic_name;
                             DateTime date;
-                            if (tcp.Read_Header_Information(out aaa, out date) && aaa != "")
+                            if (tcp.Read_Header_Information(out logic_name, out date) && logic_name != "")
                             {
-                                Set_Cell(i, 2, aaa);
+                                Set_Cell(i, 2, logic_name);
                                 Set_Cell(i, 3, date.ToString());
                             }
                              UInt64 val;
@@ -298,7 +298,7 @@ namespace LDProgrammer
         /// <param name="e"></param>
         private void mAToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            String buf = sender.ToString();
+            String motor = sender.ToString();
 
             try
             {
@@ -310,19 +310,19 @@ namespace LDProgrammer
                     //オフラインか
                     if (Monitorclass.ping_once(IP))
                     {
-                        clstcp_com tp = new clstcp_com(IP);
-                        tp.Connect();
-                        if (buf == "MA")
+                        clstcp_com tcp = new clstcp_com(IP);
+                        tcp.Connect();
+                        if (motor == "MA")
                         {
-                            tp.Write_Parameter_Single(20, 2, 4, 0);
-                            tp.Write_Parameter_Single(20, 3, 4, 0);
+                            tcp.Write_Parameter_Single(20, 2, 4, 0);
+                            tcp.Write_Parameter_Single(20, 3, 4, 0);
                         }
                         else
                         {
-                            tp.Write_Parameter_Single(20, 22, 4, 0);
-                            tp.Write_Parameter_Single(20, 23, 4, 0);
+                            tcp.Write_Parameter_Single(20, 22, 4, 0);
+                            tcp.Write_Parameter_Single(20, 23, 4, 0);
                         }
-                        tp.Closed();
+                        tcp.Closed();
                     }
                     else
                     {
@@ -363,26 +363,26 @@ namespace LDProgrammer
             {
 
                 //StreamWriterを作成する
-                StreamWriter sr = new StreamWriter(sfd.FileName, false);
+                StreamWriter sw = new StreamWriter(sfd.FileName, false);
 
                 try
                 {
-                        sr.WriteLine("Status,IP Address,Logic Name,Build Date,Life Time(MA),Life Time(MB),Serial,Firm_Ver(1),Firm_Ver(2),Firm_Ver(3),Firm_Ver(4),MAC Address");  //ファイルに書き込む
+                        sw.WriteLine("Status,IP Address,Logic Name,Build Date,Life Time(MA),Life Time(MB),Serial,Firm_Ver(1),Firm_Ver(2),Firm_Ver(3),Firm_Ver(4),MAC Address");  //ファイルに書き込む
                         foreach (ListViewItem item in this.listView1.Items)
                         {
-                            string rsp = "";
+                            string line = "";
                             for (int i = 0; i <=11; i++)
                             {
-                                rsp += item.SubItems[i].Text;
-                                if (i < 11) rsp += ",";
+                                line += item.SubItems[i].Text;
+                                if (i < 11) line += ",";
                             }
-                            sr.WriteLine(rsp);  //ファイルに書き込む
+                            sw.WriteLine(line);  //ファイルに書き込む
                         }
                     }
                     //ファイルを閉じる
                     finally
                 {
-                    sr.Close();
+                    sw.Close();
                 }
             }
         }
@@ -412,8 +412,8 @@ namespace LDProgrammer
                 var Cinfo = new System.Globalization.CultureInfo("en-US");
                 do
                 {
-                    var readMAStf = false;
-                    var readMBStf = false;
+                    var readMA = false;
+                    var readMB = false;
 
                     clstcp_com TCP = new clstcp_com(IPStr);
                     TCP.Connect();
@@ -423,17 +423,17 @@ namespace LDProgrammer
                         if (TCP.Read_Parameter_Single(20, 2, 2, out value))
                         {
                             LifeTimeStrMA = (value / 150d).ToString("000.0", Cinfo);
-                            readMAStf =  true;
+                            readMA =  true;
                         }
                         //残量MB
                         if (TCP.Read_Parameter_Single(20, 22, 2, out value))
                         {
                             LifeTimeStrMB = (value / 150d).ToString("000.0", Cinfo);
-                            readMBStf = true;
+                            readMB = true;
                         }
                     }
                     TCP.Closed();
-                    if (readMAStf && readMBStf)
+                    if (readMA && readMB)
                     {
                         var lifeTimeWrite = new frmLifeTimeWrite(IPStr, LifeTimeStrMA, LifeTimeStrMB);
                         lifeTimeWrite.Text = IPStr;
@@ -541,23 +541,22 @@ namespace LDProgrammer
             if (result)
             {
                 TCP.Connect();
-                var BigList = new List<byte>();
-                for (double j = 0; j < ZipAllLength / 506d; j++)
+                var zip_bytes = new List<byte>();
+                for (double j = 0; j < ZipAllLength / (double)clstcp_com.ZIP_BLOCK; j++)
                 {
-                    var ZipData = new byte[0];
+                    var ZipData = TCP.Read_Zip((Int16)j);
 
-                    ZipData = TCP.Read_Zip((Int16)j);
                     if (ZipData == null) break;
-                    BigList.AddRange(ZipData);
+                    zip_bytes.AddRange(ZipData);
                 }
-                if (BigList.Any())
+                if (zip_bytes.Any())
                 {
-                    if (ZipAllLength == BigList.Count)
+                    if (ZipAllLength == zip_bytes.Count)
                     {
                         //ファイルに出力する
                         using (FileStream fs = new FileStream(LogicPath + "_READ.zip", FileMode.Create))
                         {
-                            fs.Write(BigList.ToArray(), 0, ZipAllLength);
+                            fs.Write(zip_bytes.ToArray(), 0, ZipAllLength);
                             fs.Close();
                         }
                         result = clsZip.Decompression(LogicPath + "_READ.zip", LogicPath + "_tmp", "");
@@ -579,7 +578,7 @@ namespace LDProgrammer
             }
 
             //新：ロード処理
-            clsLDData ld_new_7 = null;
+            clsLDData ld_backup = null;
             if (result)
             {
                 // ロジック読込み
@@ -589,10 +588,10 @@ namespace LDProgrammer
                 {
                     using (FileStream fs = new FileStream(LogicPath + "_tmp", FileMode.Open))
                     {
-                        ld_new_7 = (clsLDData)f.Deserialize(fs);
-                        LogicName = ld_new_7.Name;
+                        ld_backup = (clsLDData)f.Deserialize(fs);
+                        LogicName = ld_backup.Name;
                         // 赫夜・小型で無駄生成された値を削除
-                        Program.App.OldLogic_Additional_Data(ref ld_new_7);
+                        Program.App.OldLogic_Additional_Data(ref ld_backup);
 
                         // ファイルクローズ
                         fs.Close();
@@ -609,51 +608,51 @@ namespace LDProgrammer
             if (result)
             {
                 // ロジック名が重複してるとき
-                int exec_flag = 2;
+                int store_action = 2;
                 while (share.ld_list.ContainsKey(LogicName))
                 {
-                    var result1 = MessageBox.Show("Logic name : \"" + LogicName + "\"\n" +
+                    var answer = MessageBox.Show("Logic name : \"" + LogicName + "\"\n" +
                         "The logic with the same name already exists.\n" +
                         "Do you want to replace it?", "Confirm File Replace", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                     //上書き
-                    if (result1 == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                     {
-                        exec_flag = 1;
+                        store_action = 1;
                         break;
                     }
-                    else if (result1 == DialogResult.No)
+                    else if (answer == DialogResult.No)
                     {
-                        // Form2のインスタンスを作成する
+                        // rename_formのインスタンスを作成する
 
-                        var form2 = new frmInformation(ld_new_7.Name, ld_new_7.created_date, ld_new_7.build_date, ld_new_7.logic_size, ld_new_7.writer_name, true);
+                        var rename_form = new frmInformation(ld_backup.Name, ld_backup.created_date, ld_backup.build_date, ld_backup.logic_size, ld_backup.writer_name, true);
                         try
                         {
-                            if (form2.ShowDialog() == DialogResult.OK)
+                            if (rename_form.ShowDialog() == DialogResult.OK)
                             {
-                                LogicName = form2.logic_name;
-                                ld_new_7.Name = LogicName;
+                                LogicName = rename_form.logic_name;
+                                ld_backup.Name = LogicName;
                                 continue;
                             }
                             else
                             {
-                                exec_flag = 0;
+                                store_action = 0;
                                 break;
                             }
                         }
                         finally
                         {
-                            form2.Dispose();
+                            rename_form.Dispose();
                         }
 
                     }
                     else
                     {
-                        exec_flag = 0;
+                        store_action = 0;
                         break;
                     }
                 }
 
-                switch (exec_flag)
+                switch (store_action)
                 {
                     case 0:
                         return;
@@ -665,11 +664,11 @@ namespace LDProgrammer
                                 form.Close();
                             }
                         }
-                        share.ld_list[LogicName] = ld_new_7;
+                        share.ld_list[LogicName] = ld_backup;
                         MessageBox.Show("Completed.");
                         return;
                     case 2:
-                        share.ld_list.Add(ld_new_7.Name, ld_new_7);
+                        share.ld_list.Add(ld_backup.Name, ld_backup);
                         MessageBox.Show("Completed.");
                         Program.App.Tree_Refresh();
                         return;

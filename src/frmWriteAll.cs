@@ -40,18 +40,18 @@ namespace LDProgrammer
         /// </summary>
         internal static byte[] Parameter_Block(clsNodeProperty node, int block)
         {
-            List<byte> prm = new List<byte>();
+            List<byte> bytes = new List<byte>();
             foreach (clsItem item in node.param.Values)
             {
                 if ((block == 1 && item.OD <= 0x0B) || (block == 2 && item.OD == 30) || (block == 7 && 0x10 <= item.OD && item.OD <= 0x13))
                 {
                     for (int i = item.Length - 1; i >= 0; i--)
                     {
-                        prm.Add((byte)(item.value >> (8 * i)));
+                        bytes.Add((byte)(item.value >> (8 * i)));
                     }
                 }
             }
-            return prm.ToArray();
+            return bytes.ToArray();
         }
 
         private void button_Write_Click(object sender, EventArgs e)
