@@ -72,7 +72,6 @@ namespace LDProgrammer
         #endregion
         public frmFirmwareUpdate(String devType)
         {
-            String cvt = devType;
             InitializeComponent();
 
             // The file is looked up relative to the current working directory. If it is missing,
@@ -88,45 +87,45 @@ namespace LDProgrammer
                     using (StreamReader sr = new StreamReader(fi.FullName, enc))
                     while (sr.Peek() >= 0)
                     {
-                        String st = sr.ReadLine();
+                        String line = sr.ReadLine();
                         // Lines starting with ';' are comments. A line is used only if it splits
                         // on '=' into exactly two parts, so a value containing '=' is ignored.
-                        if (st.Length > 0 && st[0] != ';')
+                        if (line.Length > 0 && line[0] != ';')
                         {
-                            String[] stCo = st.Split(new[]{'='});
-                            if (stCo.Length == 2)
+                            String[] key_value = line.Split(new[]{'='});
+                            if (key_value.Length == 2)
                             {
                                 // Keys are matched case-sensitively. CON and MTR set the file
                                 // names, and START and SEND set the delays in seconds. Unknown
                                 // keys are skipped.
-                                switch (stCo[0])
+                                switch (key_value[0])
                                 {
                                     case "CON":
-                                        FileNameCtr = stCo[1];
+                                        FileNameCtr = key_value[1];
                                         break;
 
                                     case "MTR":
-                                        FileNameMtr = stCo[1];
+                                        FileNameMtr = key_value[1];
                                         break;
 
                                     case "START":
                                         // A non-numeric value throws here. The catch below ends
                                         // reading, so lines after it are not applied and the
                                         // defaults or earlier values stay.
-                                        StartDelay = int.Parse(stCo[1]);
+                                        StartDelay = int.Parse(key_value[1]);
                                         break;
 
                                     case "SEND":
-                                        SendDelay = int.Parse(stCo[1]);
+                                        SendDelay = int.Parse(key_value[1]);
                                         break;
                                 }
                             }
                         }
                     }
                 }
-                catch (Exception caugh)
+                catch (Exception ex)
                 {
-                    Console.WriteLine(caugh.Message);
+                    Console.WriteLine(ex.Message);
                 }
             }
         }

@@ -50,15 +50,15 @@ namespace LDProgrammer {
 			foreach (int node in firmware_result.Keys.ToArray()) {
 
 				bool ret = false;
-				string str = network_address + node.ToString();
+				string ip = network_address + node.ToString();
 
 				// Once cancellation is requested, each remaining unit is marked NG without being
 				// contacted.
 				if (backgroundWorker1.CancellationPending) {
 					ret = false;
 				}
-				else if (Monitorclass.ping_once(str)) {
-					clstcp_com tcp = new clstcp_com(str);
+				else if (Monitorclass.ping_once(ip)) {
+					clstcp_com tcp = new clstcp_com(ip);
 					ret = tcp.Connect();
 					if (true == ret) {
 						//Model Check
@@ -154,10 +154,10 @@ namespace LDProgrammer {
 				foreach (KeyValuePair<int, Result> kvp in firmware_result.ToArray()) {
 					if (Result.OK == kvp.Value)
 					{
-						string str = network_address + kvp.Key.ToString();
+						string ip = network_address + kvp.Key.ToString();
 				 		// A unit that cannot be reached or refuses the update here is marked NG.
 				 		try {
-							clstcp_com tcp = new clstcp_com(str);
+							clstcp_com tcp = new clstcp_com(ip);
 							if (!tcp.Connect() || !tcp.Binary_Update(Mode)) firmware_result[kvp.Key] = Result.NG;
 							tcp.Closed();
 						}catch {
@@ -272,8 +272,8 @@ namespace LDProgrammer {
 			}
 		}
 
-		private void Change_Update_Mode(bool mode) {
-			if (true == mode) {
+		private void Change_Update_Mode(bool updating) {
+			if (true == updating) {
 				groupBox1.Enabled = false;
 				comboBox_iplist.Enabled = false;
 				btn_Close.Enabled = false;
@@ -340,33 +340,33 @@ namespace LDProgrammer {
 		}
 
 		/// <summary>
-		/// Returns true when the unit's model value matches hex. If the first read is nonzero, mode
-		/// 1 compares bits 8–15, so 0x0A05 yields 0x0A. Otherwise it returns true only when hex is
+		/// Returns true when the unit's model value matches expected. If the first read is nonzero, mode
+		/// 1 compares bits 8–15, so 0x0A05 yields 0x0A. Otherwise it returns true only when expected is
 		/// 0. If the first read is zero, it reads subindex + 10 and compares bits 24–31. Any
 		/// exception gives false.
 		/// </summary>
-		private bool checkNXPorR8C(clstcp_com tcp, ulong hex, ushort subindex){
- 			ulong dummy = 0;
+		private bool checkNXPorR8C(clstcp_com tcp, ulong expected, ushort subindex){
+ 			ulong model = 0;
     		bool result = false;
 
- 	    	int subindex2index = (Mode == 1) ? 24 : 24;
+ 	    	int shift = 24;
  	    	int size           = (Mode == 1) ? 2 : 1;
 
  	    	try {
- 		    	if(tcp.Read_Parameter_Single(24, subindex, size, out dummy)) { 
- 			    	if(dummy != 0){
+ 		    	if(tcp.Read_Parameter_Single(24, subindex, size, out model)) { 
+ 			    	if(model != 0){
  				    	if(Mode == 1) { 
- 					    	if(((dummy >> 8) & 0xff) == hex) {
+ 					    	if(((model >> 8) & 0xff) == expected) {
                                 return true;
  					    	}
  				    	}else{
-                            if(hex == 0){
+                            if(expected == 0){
  					    	    return true;
                             }
 						}
  			    	}else{
- 				    	if(tcp.Read_Parameter_Single(24, (ushort)(subindex + 10), 4, out dummy)) {
- 					    	if(((dummy >> subindex2index) & 0xff) == hex) {
+ 				    	if(tcp.Read_Parameter_Single(24, (ushort)(subindex + 10), 4, out model)) {
+ 					    	if(((model >> shift) & 0xff) == expected) {
                                 return true;
  					    	}
  				    	}
@@ -379,7 +379,6 @@ namespace LDProgrammer {
 		}
 
 		private void checkVersion(){
-			int Count = 1;
 			int wait_count = 150;
 			this.BeginInvoke(new Action(() =>{
 				MessageBox.Show("The IBs reset after the elapsed time displayed in the progress bar.\r\nIt takes a maximum of ten minutes. Please wait.",
@@ -417,7 +416,6 @@ namespace LDProgrammer {
 					};
 				}
 				this.BeginInvoke(display);
-				Count++;
 			}
 
 			// Iterating over a sorted copy allows results to be written back during the loop, and
@@ -426,24 +424,24 @@ namespace LDProgrammer {
 
 			foreach (KeyValuePair<int, Result> kvp in firmware) {
 				if (Result.OK == kvp.Value) {
-					string str = network_address + kvp.Key.ToString();
+					string ip = network_address + kvp.Key.ToString();
 					try {
-						clstcp_com tcp = new clstcp_com(str);
+						clstcp_com tcp = new clstcp_com(ip);
 						tcp.Connect();
 
-						UInt64 dummy = 0;
-						string tcpVer = "";
-						string udpVer = "";
+						UInt64 version = 0;
+						string unitVer = "";
+						string fileVer = "";
 
-						ASCIIEncoding vasen = new ASCIIEncoding();
+						ASCIIEncoding ascii = new ASCIIEncoding();
 						// The expected version is R8cVersion decoded as ASCII. It is compared with
 						// the read value formatted as uppercase hex, so 0x9A3 becomes "9A3". A
 						// failed read or a failed close marks the unit NG.
-						udpVer = vasen.GetString(R8cVersion);
-						if(tcp.Read_Parameter_Single(24, 13, 4, out dummy)){
-							tcpVer = dummy.ToString("x").ToUpper();
+						fileVer = ascii.GetString(R8cVersion);
+						if(tcp.Read_Parameter_Single(24, 13, 4, out version)){
+							unitVer = version.ToString("x").ToUpper();
 						}
-						if(tcpVer != udpVer){
+						if(unitVer != fileVer){
 							firmware_result[kvp.Key] = Result.NG;
 							
 						}
@@ -454,7 +452,6 @@ namespace LDProgrammer {
 						firmware_result[kvp.Key] = Result.NG;
 					}
 				}
-				Count++;
 			}
 			this.BeginInvoke(new Action(Display));
 		}

@@ -358,7 +358,6 @@ namespace LDProgrammer
                     if (udpClient.Available > 0)
                     {
                         receive_data = udpClient.Receive(ref sender);
-                        string res = sender.Address.ToString();
                         // Only 20-byte datagrams count as discovery replies. Anything else on the
                         // port, including the 4-byte probe, is ignored.
                         if (receive_data.Length == 20)
@@ -376,7 +375,7 @@ namespace LDProgrammer
                         {
                             byte[] data = { 0xFF, 0xFF, 0xFF, 0xFF };
                             // The probe goes to port 40002, the same port this socket listens on.
-                            udpClient.Send(data, 4, new IPEndPoint(IPAddress.Broadcast, 40002));
+                            udpClient.Send(data, 4, new IPEndPoint(IPAddress.Broadcast, CUdpComm.Port));
                             send_counter--;
                             sw.Reset();
                             sw.Start();
@@ -452,7 +451,7 @@ namespace LDProgrammer
         /// <summary>
         /// Scans ms from nOffSet for bCmp and returns the stream position right after the first
         /// full match, or -1 if there is none. For example, searching "AB" in "xAB" gives 3. It
-        /// needs nCompLength &gt;= 1. A one-byte pattern leaves work empty, and CompareArray treats
+        /// needs nCompLength &gt;= 1. A one-byte pattern leaves patternTail empty, and CompareArray treats
         /// two empty arrays as equal, so a single byte matches on its first byte alone.
         /// </summary>
         public int ReadMemoryStream(ref MemoryStream ms, byte[] bCmp, int nCompLength, int nOffSet)
@@ -461,11 +460,11 @@ namespace LDProgrammer
             byte[] buff = new byte[1];
             // Only the bytes after the first one are compared here, because the first byte was
             // already matched by the single-byte read.
-            byte[] bComp = new byte[nCompLength - 1];
-            byte[] work = new byte[nCompLength - 1];
+            byte[] readTail = new byte[nCompLength - 1];
+            byte[] patternTail = new byte[nCompLength - 1];
             for (int i = 1; i < nCompLength; i++)
             {
-                work[i - 1] = bCmp[i];
+                patternTail[i - 1] = bCmp[i];
             }
             int k = nOffSet;
             do
@@ -478,10 +477,10 @@ namespace LDProgrammer
                 {
                     // This read can return fewer bytes than asked near the end of the data. The
                     // nRead check below rejects such a partial tail.
-                    int nRead = ms.Read(bComp, 0, nCompLength - 1);
+                    int nRead = ms.Read(readTail, 0, nCompLength - 1);
                     k += nRead;
                     ms.Seek(k, SeekOrigin.Begin);
-                    if (nRead == nCompLength - 1 && CompareArray(bComp, work))
+                    if (nRead == nCompLength - 1 && CompareArray(readTail, patternTail))
                     {
                         nRes = k;
                         break;
@@ -548,21 +547,21 @@ namespace LDProgrammer
         /// </summary>
         private bool ReadBinFile(string strFileName, ref byte[] bData)
         {
-            bool bMark = false;
+            bool ok = false;
             try
             {
                 System.IO.FileStream fs = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 bData = new byte[fs.Length];
                 fs.Read(bData, 0, bData.Length);
                 fs.Close();
-                bMark = true;
+                ok = true;
             }
             catch (Exception)
             {
 
             }
 
-            return bMark;
+            return ok;
         }
 
         /// <summary>
@@ -636,7 +635,7 @@ namespace LDProgrammer
             if (!udpconnect)
             {
                 threadMethodDelegate = new ThreadMethodDelegate(UdpConnect);
-                threadMethodDelegate.BeginInvoke(40002, null, null);
+                threadMethodDelegate.BeginInvoke(CUdpComm.Port, null, null);
             }
             // Reloading the counter makes the listener thread send three new probes, whether that
             // thread has just been started or was already running.
@@ -971,10 +970,10 @@ namespace LDProgrammer
                                 // The returned index is just past "Ver_", so R8cVersion holds the
                                 // 8 bytes that follow the marker, or fewer near the end of the
                                 // file.
-                                int nVersion = SearchStringIndexFromBinary(bData, "Ver_");
-                                if (nVersion >= 0)
+                                int versionIndex = SearchStringIndexFromBinary(bData, "Ver_");
+                                if (versionIndex >= 0)
                                 {
-                                    R8cVersion = GetRange(bData, nVersion, 8);
+                                    R8cVersion = GetRange(bData, versionIndex, 8);
                                 }
                                 else
                                 {
