@@ -603,12 +603,12 @@ namespace LDProgrammer
                 DateTime dt_build_time = DateTime.MinValue;
                 DateTime dt_back_time = DateTime.Now;
                 string str_backup_name = "";
-                int i_backup_date_Size = 0;
+                int backup_size = 0;
                 clstcp_com com = new clstcp_com(str);
                 com.Connect();
                 com.Read_Header_Information(out str2, out dt_build_time);
-                flag = com.Read_Zip_Information(out str_backup_name, out dt_back_time, out i_backup_date_Size);
-                Console.WriteLine(str_backup_name + ", " + i_backup_date_Size);
+                flag = com.Read_Zip_Information(out str_backup_name, out dt_back_time, out backup_size);
+                Console.WriteLine(str_backup_name + ", " + backup_size);
                 com.Closed();
                 if (flag == false) {
                     MessageBox.Show("Logic backup is not supported for this firmware version.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -633,18 +633,17 @@ namespace LDProgrammer
 
                         // ロジックのダウンロード
                         com.Connect();
-                        List<Byte> lucas_plan = new List<byte>();
-                        for (double i = 0; i < i_backup_date_Size / 506.0; i = i + 1) {
-                            Byte[] tmp_bytes = new Byte[0];
-                            tmp_bytes = com.Read_Zip((short)i);
+                        List<Byte> zip_bytes = new List<byte>();
+                        for (double i = 0; i < backup_size / (double)clstcp_com.ZIP_BLOCK; i = i + 1) {
+                            Byte[] tmp_bytes = com.Read_Zip((short)i);
                             if (tmp_bytes == null) break;   // 失敗
-                            lucas_plan.AddRange(tmp_bytes);
+                            zip_bytes.AddRange(tmp_bytes);
                         }
-                        if (lucas_plan.Any() == true) {
-                            if (i_backup_date_Size == lucas_plan.Count) {
+                        if (zip_bytes.Any() == true) {
+                            if (backup_size == zip_bytes.Count) {
 
                                 using (FileStream fs = new FileStream(str_logic_name + "_READ.zip", FileMode.Create)) {
-                                    fs.Write(lucas_plan.ToArray(), 0, i_backup_date_Size);
+                                    fs.Write(zip_bytes.ToArray(), 0, backup_size);
                                     fs.Close();
                                     fs.Dispose();
                                 }
@@ -660,7 +659,7 @@ namespace LDProgrammer
                         }
                         com.Closed();
 
-                        clsLDData eggwhites = null;
+                        clsLDData ld_data = null;
 
                         if (flag == true) {
 
@@ -668,9 +667,9 @@ namespace LDProgrammer
                             bf.Binder = new clsLDDataBinder();
                             try {
                                 using (FileStream fs = new FileStream(str_logic_name + "_tmp", FileMode.Open)) {
-                                    eggwhites = (clsLDData)bf.Deserialize(fs);
-                                    str2 = eggwhites.Name;
-                                    Program.App.OldLogic_Additional_Data(ref eggwhites);//アドディショナルロジックの追加。
+                                    ld_data = (clsLDData)bf.Deserialize(fs);
+                                    str2 = ld_data.Name;
+                                    Program.App.OldLogic_Additional_Data(ref ld_data);//アドディショナルロジックの追加。
                                     fs.Close();
                                     System.IO.File.Delete(str_logic_name + "_tmp");
                                 }
@@ -682,16 +681,15 @@ namespace LDProgrammer
                         if (flag == true) {
                             int choice = 2;
                             while (share.ld_list.ContainsKey(str2) == true) {
-                                DialogResult method_result;
-                                method_result = MessageBox.Show("Logic name : \"" + str2 + "\"\n" + "The logic with the same name already exists.\nDo you want to replace it?", "Confirm File Replace", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-                                if (method_result == DialogResult.Yes) {
+                                DialogResult answer = MessageBox.Show("Logic name : \"" + str2 + "\"\n" + "The logic with the same name already exists.\nDo you want to replace it?", "Confirm File Replace", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                                if (answer == DialogResult.Yes) {
                                     choice = 1;
                                     break;
-                                } else if (method_result == DialogResult.No) {
-                                    using (frmInformation f = new frmInformation(eggwhites.Name, eggwhites.created_date, eggwhites.build_date, eggwhites.logic_size, eggwhites.writer_name, true)) {
+                                } else if (answer == DialogResult.No) {
+                                    using (frmInformation f = new frmInformation(ld_data.Name, ld_data.created_date, ld_data.build_date, ld_data.logic_size, ld_data.writer_name, true)) {
                                         if (f.ShowDialog() == DialogResult.OK) {
                                             str2 = f.logic_name;
-                                            eggwhites.Name = str2;
+                                            ld_data.Name = str2;
                                         } else {
                                             choice = 0;
                                             break;
@@ -711,11 +709,11 @@ namespace LDProgrammer
                                             frm.Close();
                                         }
                                     }
-                                    share.ld_list[str2] = eggwhites;
+                                    share.ld_list[str2] = ld_data;
                                     MessageBox.Show("Completed.");
                                     break;
                                 case 2://上書き無しで読み込む
-                                    share.ld_list.Add(eggwhites.Name, eggwhites);
+                                    share.ld_list.Add(ld_data.Name, ld_data);
                                     MessageBox.Show("Completed.");
                                     Program.App.Tree_Refresh();
                                     break;

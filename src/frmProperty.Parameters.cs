@@ -267,33 +267,33 @@ namespace LDProgrammer
 		private void Read_Motor_Parameter()
 		{
 			// Stored gear values are the ratio times 100, shown with two decimals.
-			textBox_gearA.Text = ((double)property.param["30-01"].value / 100.0).ToString("0.00", cultureinfo);
-			textBox_gearB.Text = ((double)property.param["30-21"].value / 100.0).ToString("0.00", cultureinfo);
+			textBox_gearA.Text = (property.param["30-01"].value / 100.0).ToString("0.00", cultureinfo);
+			textBox_gearB.Text = (property.param["30-21"].value / 100.0).ToString("0.00", cultureinfo);
 
-			MotorA_RPM[0] = (ulong)property.param["09-01"].value;
-			MotorA_RPM[1] = (ulong)property.param["09-02"].value;
-			MotorA_RPM[2] = (ulong)property.param["09-03"].value;
-			MotorA_RPM[3] = (ulong)property.param["09-04"].value;
+			MotorA_RPM[0] = property.param["09-01"].value;
+			MotorA_RPM[1] = property.param["09-02"].value;
+			MotorA_RPM[2] = property.param["09-03"].value;
+			MotorA_RPM[3] = property.param["09-04"].value;
 
-			MotorB_RPM[0] = (ulong)property.param["09-21"].value;
-			MotorB_RPM[1] = (ulong)property.param["09-22"].value;
-			MotorB_RPM[2] = (ulong)property.param["09-23"].value;
-			MotorB_RPM[3] = (ulong)property.param["09-24"].value;
+			MotorB_RPM[0] = property.param["09-21"].value;
+			MotorB_RPM[1] = property.param["09-22"].value;
+			MotorB_RPM[2] = property.param["09-23"].value;
+			MotorB_RPM[3] = property.param["09-24"].value;
 
 			if (frmMain.unit_type)
 			{
 				// Diameter is stored in tenths of a millimetre; imperial mode shows inches, e.g.
 				// 508 becomes 2.00.
-				diameterA = (double)property.param["30-02"].value / 25.4 / 10.0;
-				diameterB = (double)property.param["30-22"].value / 25.4 / 10.0;
+				diameterA = property.param["30-02"].value / 25.4 / 10.0;
+				diameterB = property.param["30-22"].value / 25.4 / 10.0;
 
 				textBox_diameterA.Text = Math.Round(diameterA, 2).ToString("0.00", cultureinfo);
 				textBox_diameterB.Text = Math.Round(diameterB, 2).ToString("0.00", cultureinfo);
 			}
 			else
 			{
-				diameterA = (double)property.param["30-02"].value / 10.0;
-				diameterB = (double)property.param["30-22"].value / 10.0;
+				diameterA = property.param["30-02"].value / 10.0;
+				diameterB = property.param["30-22"].value / 10.0;
 
 				textBox_diameterA.Text = Math.Round(diameterA, 1).ToString("0.0", cultureinfo);
 				textBox_diameterB.Text = Math.Round(diameterB, 1).ToString("0.0", cultureinfo);
@@ -642,8 +642,8 @@ namespace LDProgrammer
 			else
 				if (radioButton_rpm.Checked)
 			{
-				ulong gearA = (ulong)property.param["30-01"].value;
-				ulong gearB = (ulong)property.param["30-21"].value;
+				ulong gearA = property.param["30-01"].value;
+				ulong gearB = property.param["30-21"].value;
 
 				// Speed in rpm mode is recomputed from rpm, roller diameter in mm (an imperial
 				// diameter is held in inches) and the stored gear value, which is the ratio times

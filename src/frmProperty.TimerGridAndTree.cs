@@ -760,9 +760,9 @@ namespace LDProgrammer
             this.treeView1.Nodes.Clear();
 
             TreeNode tree;
-            List<string> tmp_neko = new List<string>();
+            List<string> orphan_list = new List<string>();
 
-            SortedDictionary<string, string> my_list = new SortedDictionary<string, string>();
+            SortedDictionary<string, string> parent_of = new SortedDictionary<string, string>();
             foreach (clsNodeProperty property in this.node_list.Values)
             {
                 // Parameter 10-02 is the node mode: 0 is master, 1 is slave and 2 is placed under
@@ -823,18 +823,18 @@ namespace LDProgrammer
                                         else
                                         {
                                             property.param["11-" + cnt.ToString()].value = 0;
-                                            if (!tmp_neko.Contains(slave))
+                                            if (!orphan_list.Contains(slave))
                                             {
-                                                tmp_neko.Add(slave);
+                                                orphan_list.Add(slave);
                                             }
                                         }
                                     }
                                     else
                                     {
                                         property.param["11-" + cnt.ToString()].value = 0;
-                                        if (!tmp_neko.Contains(slave))
+                                        if (!orphan_list.Contains(slave))
                                         {
-                                            tmp_neko.Add(slave);
+                                            orphan_list.Add(slave);
                                         }
                                     }
                                 }
@@ -854,7 +854,7 @@ namespace LDProgrammer
                         // Slaves are placed after every master exists, so the placement does not
                         // depend on the order of node_list. SortedDictionary.Add throws if two
                         // nodes share an IP.
-                        my_list.Add(property.IP_Address, master_ip);
+                        parent_of.Add(property.IP_Address, master_ip);
                         if (!master_list.Keys.Contains(master_ip))
                         {
                             master_list.Add(master_ip, new List<string>());
@@ -863,19 +863,19 @@ namespace LDProgrammer
                         // A slave whose master is not a known node is orphaned. It is still
                         // recorded under that master address in master_list for the reassignment
                         // dialog.
-                        if (!this.node_list.ContainsKey(master_ip) && !tmp_neko.Contains(property.IP_Address))
+                        if (!this.node_list.ContainsKey(master_ip) && !orphan_list.Contains(property.IP_Address))
                         {
-                            tmp_neko.Add(property.IP_Address);
+                            orphan_list.Add(property.IP_Address);
                         }
                         master_list[master_ip].Add(property.IP_Address);
                         break;
                     case 2:
-                        my_list.Add(property.IP_Address, "PLC");
+                        parent_of.Add(property.IP_Address, "PLC");
                         break;
                 }
             }
             this.treeView1.Nodes.Add("PLC", "PLC");
-            foreach (var node in my_list)
+            foreach (var node in parent_of)
             {
                 TreeNode ch = new TreeNode();
                 ch.Text = node.Key;
@@ -892,7 +892,7 @@ namespace LDProgrammer
                 {
                     // Orphaned slaves and slaves missing from their master's slot list go at the
                     // top level with image 9. Slaves already added under their master are skipped.
-                    if (tmp_neko.Contains(node.Key))
+                    if (orphan_list.Contains(node.Key))
                     {
                         ch.ImageIndex = 9;
                         ch.SelectedImageIndex = 9;
@@ -900,20 +900,20 @@ namespace LDProgrammer
                     }
                     else
                     {
-                        bool commnet_temp = true;
+                        bool missing_from_parent = true;
                         string parent = node.Value;
                         if (this.treeView1.Nodes.ContainsKey(parent))
                         {
-                            foreach (TreeNode parentNode in this.treeView1.Nodes[parent].Nodes)
+                            foreach (TreeNode childNode in this.treeView1.Nodes[parent].Nodes)
                             {
-                                if (parentNode.Text == node.Key)
+                                if (childNode.Text == node.Key)
                                 {
-                                    commnet_temp = false;
+                                    missing_from_parent = false;
                                     break;
                                 }
                             }
                         }
-                        if (commnet_temp == true)
+                        if (missing_from_parent == true)
                         {
                             ch.ImageIndex = 9;
                             ch.SelectedImageIndex = 9;

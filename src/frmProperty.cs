@@ -397,14 +397,14 @@ namespace LDProgrammer
             // Each comment column grows by that much. Example: label 1000 px and columns 800 px
             // give 100 px added to each comment column. A grid wider than the label makes this
             // negative and shrinks them.
-            int center = (label_counter.Width - dataGridView_CTU.Columns.GetColumnsWidth(DataGridViewElementStates.None)) / 2;
+            int extra_width = (label_counter.Width - dataGridView_CTU.Columns.GetColumnsWidth(DataGridViewElementStates.None)) / 2;
             // The same amount is applied to the timer and pulse grids. It is measured on the CTU
             // grid, so those grids line up only while their other columns have matching widths.
-            col_timer_comment1.Width += center;
-            col_timer_comment2.Width += center;
-            col_counter_comment1.Width += center;
-            col_counter_comment2.Width += center;
-            col_pulse_comment.Width += center;
+            col_timer_comment1.Width += extra_width;
+            col_timer_comment2.Width += extra_width;
+            col_counter_comment1.Width += extra_width;
+            col_counter_comment2.Width += extra_width;
+            col_pulse_comment.Width += extra_width;
             this.WindowState = FormWindowState.Normal;
 
             // Writes the constructor's elapsed time to the console.
@@ -510,7 +510,7 @@ namespace LDProgrammer
         /// reads or listens to. Motor A rows also draw a read-only title box. Motor B combos go one
         /// column further right: title width plus motor A column width.
         /// </summary>
-        void Add_Item (int index, int SubIndex, int Length, bool MB, string Name, clsItemList.Type type)
+        void Add_Item (int index, int SubIndex, int Length, bool MB, string title, clsItemList.Type type)
         {
             // Every combo is sized from label_property_ma, so both motor columns have the same
             // width.
@@ -519,7 +519,7 @@ namespace LDProgrammer
             if (!MB)
             {
                 TextBox tbName = new TextBox();
-                tbName.Text = Name;
+                tbName.Text = title;
                 tbName.ReadOnly = true;
                 tbName.BackColor = Color.LightGoldenrodYellow;
                 tbName.TextAlign = HorizontalAlignment.Center;
@@ -539,7 +539,7 @@ namespace LDProgrammer
 
             // Chosen by the exact title text. A title changed in Init without changing it here
             // leaves the field null, and the gear and motor type handlers then throw.
-            if (Name == "Gear Stage")
+            if (title == "Gear Stage")
             {
                 if (!MB)
                 {
@@ -554,7 +554,7 @@ namespace LDProgrammer
                     cmb.TextChanged += new EventHandler(Motor_B_Value_Changed);
                 }
             }
-            else if (Name == "Motor Type")
+            else if (title == "Motor Type")
             {
                 if (!MB)
                 {
@@ -567,7 +567,7 @@ namespace LDProgrammer
                     cmb.TextChanged += new EventHandler(Motor_B_Value_Changed);
                 }
             }
-            else if (Name == "Motor Lock Timeout")
+            else if (title == "Motor Lock Timeout")
             {
                 if (!MB)
                 {
@@ -581,7 +581,7 @@ namespace LDProgrammer
                 // type.
                 cmb.ReadOnly = true;
             }
-            else if (Name == "Motor Current Limit")
+            else if (title == "Motor Current Limit")
             {
                 if (!MB)
                 {
@@ -592,7 +592,7 @@ namespace LDProgrammer
                     current_B = cmb;
                 }
             }
-            else if (Name == "PCB Thermal Alarm Set")
+            else if (title == "PCB Thermal Alarm Set")
             {
                 if (!MB)
                 {
@@ -603,7 +603,7 @@ namespace LDProgrammer
                     Thermal_B = cmb;
                 }
             }
-            else if (Name == "PCB Thermal Alarm Clear")
+            else if (title == "PCB Thermal Alarm Clear")
             {
                 if (!MB)
                 {
