@@ -425,17 +425,17 @@ namespace LDProgrammer
 
                     clstcp_com tcp_obj = new clstcp_com(property.IP_Address);
                     tcp_obj.Connect();
-                    var ret0 = tcp_obj.Read_Parameter_All(1);
-                    var ret1 = tcp_obj.Read_Parameter_All(2);
-                    var ret2 = tcp_obj.Read_Parameter_All(3);
-                    string ret3 = "";
+                    var block1 = tcp_obj.Read_Parameter_All(1);
+                    var block2 = tcp_obj.Read_Parameter_All(2);
+                    var block3 = tcp_obj.Read_Parameter_All(3);
+                    string logic_name;
                     DateTime when;
-                    tcp_obj.Read_Header_Information(out ret3, out when);
+                    tcp_obj.Read_Header_Information(out logic_name, out when);
 
                     tcp_obj.Closed();
                     // Blocks 1 and 2 are required. A missing block 3 only leaves the OD 0x10–0x13
                     // items unchanged.
-                    if (ret0 != null && ret1 != null)
+                    if (block1 != null && block2 != null)
                     {
                         // Parsing starts at byte 4 of each block, and values are assembled
                         // big-endian over item.Length bytes. For example, bytes 01 2C give 0x012C
@@ -452,7 +452,7 @@ namespace LDProgrammer
                                 for (int i = 0; i < length; i++)
                                 {
                                     data <<= 8;
-                                    data |= ret0[pos];
+                                    data |= block1[pos];
                                     pos++;
                                 }
                                 item.value = data;
@@ -471,7 +471,7 @@ namespace LDProgrammer
                                 for (int i = 0; i < length; i++)
                                 {
                                     data <<= 8;
-                                    data |= ret1[pos];
+                                    data |= block2[pos];
                                     pos++;
                                 }
                                 item.value = data;
@@ -480,7 +480,7 @@ namespace LDProgrammer
                             else if (0x10 <= item.OD && item.OD <= 0x13)
                             {
                                 // Block 3 is decoded only when it is exactly 292 bytes (4*73).
-                                if (ret2!=null && ret2.Length == 4 * 73)
+                                if (block3!=null && block3.Length == 4 * 73)
                                 {
                                     if (item.OD == 0x10 && item.SubIndex == 1)
                                     {
@@ -490,7 +490,7 @@ namespace LDProgrammer
                                     for (int i = 0; i < length; i++)
                                     {
                                         data <<= 8;
-                                        data |= ret2[pos];
+                                        data |= block3[pos];
                                         pos++;
                                     }
                                     item.value = data;
@@ -500,9 +500,9 @@ namespace LDProgrammer
                             }
                         }
                         // A logic name not offered in comboBox_logic is stored as "NA".
-                        if (comboBox_logic.Items.Contains(ret3))
+                        if (comboBox_logic.Items.Contains(logic_name))
                         {
-                            property.LogicName = ret3;
+                            property.LogicName = logic_name;
                         }
                         else
                         {
@@ -821,10 +821,9 @@ namespace LDProgrammer
             ACdec[3] = new Point(this.pictureBox_MA_CW.Width - 2, this.pictureBox_MA_CW.Size.Height);
             g.DrawLines(new Pen(Brushes.DarkOrange, 2), ACdec);
 
-            double cspeed = 0;
             // Dividing by 60 gives speed per second. Combobox index i means i*0.1 s, so speedA[0]
             // = 60 with index 5 gives 1 / 0.5 = 2.00.
-            cspeed = speedA[0] / 60;
+            double cspeed = speedA[0] / 60;
 
             this.label66.Text = "Acceleration:" + (cspeed / (this.cmb_Acc_ma_cw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
             this.label67.Text = "Deceleration:" + (cspeed / (this.cmb_dec_ma_cw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
@@ -854,105 +853,101 @@ namespace LDProgrammer
                 }
             }
 
-            double lugs1 = 0, lugs2 = 0, lugs3 = 0, lugs4 = 0;
-            lugs1 = Convert.ToDouble(this.textBox_MA_speed1.Text, this.cultureinfo);
-            lugs2 = Convert.ToDouble(this.textBox_MA_speed2.Text, this.cultureinfo);
-            lugs3 = Convert.ToDouble(this.textBox_MA_speed3.Text, this.cultureinfo);
-            lugs4 = Convert.ToDouble(this.textBox_MA_speed4.Text, this.cultureinfo);
+            double speed1 = Convert.ToDouble(this.textBox_MA_speed1.Text, this.cultureinfo);
+            double speed2 = Convert.ToDouble(this.textBox_MA_speed2.Text, this.cultureinfo);
+            double speed3 = Convert.ToDouble(this.textBox_MA_speed3.Text, this.cultureinfo);
+            double speed4 = Convert.ToDouble(this.textBox_MA_speed4.Text, this.cultureinfo);
 
             // Speeds 2–4 as fractions of speed 1. A fraction f is drawn at y = 90 - 80f, so 0.5
             // gives y = 50.
-            float[] lugs = new float[3];
-            lugs[0] = (float)lugs2 / (float)lugs1;
-            lugs[1] = (float)lugs3 / (float)lugs1;
-            lugs[2] = (float)lugs4 / (float)lugs1;
+            float[] ratio = new float[3];
+            ratio[0] = (float)speed2 / (float)speed1;
+            ratio[1] = (float)speed3 / (float)speed1;
+            ratio[2] = (float)speed4 / (float)speed1;
 
             Point[] tempPT = new Point[4];
             tempPT[0] = ACdec[0];
             tempPT[3] = ACdec[3];
             if (cmb_ma_cw_mode.SelectedIndex == 0)
             {
-                tempPT[1] = new Point(ACdec[1].X, 90 - (int)System.Math.Round(80 * lugs[0]));
-                tempPT[2] = new Point(ACdec[2].X, 90 - (int)System.Math.Round(80 * lugs[0]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)System.Math.Round(80 * ratio[0]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)System.Math.Round(80 * ratio[0]));
             }
             else
             {
                 // In modes other than 0, the ramp widths are scaled by the same fraction, which
                 // assumes a 200 px wide box. For example, ACdec[1].X = 20 with f = 0.5 gives x =
                 // 10.
-                tempPT[1] = new Point((int)System.Math.Round(ACdec[1].X * lugs[0]), 90 - (int)System.Math.Round(80 * lugs[0]));
-                tempPT[2] = new Point((int)System.Math.Round(200 - (200 - ACdec[2].X) * lugs[0]), 90 - (int)System.Math.Round(80 * lugs[0]));
+                tempPT[1] = new Point((int)System.Math.Round(ACdec[1].X * ratio[0]), 90 - (int)System.Math.Round(80 * ratio[0]));
+                tempPT[2] = new Point((int)System.Math.Round(200 - (200 - ACdec[2].X) * ratio[0]), 90 - (int)System.Math.Round(80 * ratio[0]));
             }
             g.DrawLines(new Pen(Brushes.Red, 2), tempPT);
 
             if (cmb_ma_cw_mode.SelectedIndex == 0)
             {
-                tempPT[1] = new Point(ACdec[1].X, 90 - (int)System.Math.Round(80 * lugs[1]));
-                tempPT[2] = new Point(ACdec[2].X, 90 - (int)System.Math.Round(80 * lugs[1]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)System.Math.Round(80 * ratio[1]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)System.Math.Round(80 * ratio[1]));
             }
             else
             {
-                tempPT[1] = new Point((int)System.Math.Round(ACdec[1].X * lugs[1]), 90 - (int)System.Math.Round(80 * lugs[1]));
-                tempPT[2] = new Point((int)System.Math.Round(200 - (200 - ACdec[2].X) * lugs[1]), 90 - (int)System.Math.Round(80 * lugs[1]));
+                tempPT[1] = new Point((int)System.Math.Round(ACdec[1].X * ratio[1]), 90 - (int)System.Math.Round(80 * ratio[1]));
+                tempPT[2] = new Point((int)System.Math.Round(200 - (200 - ACdec[2].X) * ratio[1]), 90 - (int)System.Math.Round(80 * ratio[1]));
             }
             g.DrawLines(new Pen(Brushes.DodgerBlue, 2), tempPT);
             if (cmb_ma_cw_mode.SelectedIndex == 0)
             {
-                tempPT[1] = new Point(ACdec[1].X, 90 - (int)System.Math.Round(80 * lugs[2]));
-                tempPT[2] = new Point(ACdec[2].X, 90 - (int)System.Math.Round(80 * lugs[2]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)System.Math.Round(80 * ratio[2]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)System.Math.Round(80 * ratio[2]));
             }
             else
             {
-                tempPT[1] = new Point((int)System.Math.Round(ACdec[1].X * lugs[2]), 90 - (int)System.Math.Round(80 * lugs[2]));
-                tempPT[2] = new Point((int)System.Math.Round(200 - (200 - ACdec[2].X) * lugs[2]), 90 - (int)System.Math.Round(80 * lugs[2]));
+                tempPT[1] = new Point((int)System.Math.Round(ACdec[1].X * ratio[2]), 90 - (int)System.Math.Round(80 * ratio[2]));
+                tempPT[2] = new Point((int)System.Math.Round(200 - (200 - ACdec[2].X) * ratio[2]), 90 - (int)System.Math.Round(80 * ratio[2]));
             }
             g.DrawLines(new Pen(Brushes.ForestGreen, 2), tempPT);
 
             //加減速特性目安の線
 
-            Pen guid = new Pen(Color.Gray);
-            guid.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+            Pen guide = new Pen(Color.Gray);
+            guide.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
 
             // Dotted guides every 10 px from each end mark the ramp-time steps. The right-hand set
             // is shifted 2 px to match the 2 px inset of the ramp endpoints.
             for (int i = 10; i <= 50; i += 10)
             {
-                g.DrawLine(guid, new Point(i, 90), new Point(i, 0));
+                g.DrawLine(guide, new Point(i, 90), new Point(i, 0));
             }
             for (int i = 150; i <= 190; i += 10)
             {
-                g.DrawLine(guid, new Point(i - 2, 90), new Point(i - 2, 0));
+                g.DrawLine(guide, new Point(i - 2, 90), new Point(i - 2, 0));
             }
 
-            g.DrawLine(guid, new Point(0, ACdec[1].Y), new Point(200, ACdec[1].Y));
-            g.DrawLine(guid, new Point(0, 90 - (int)System.Math.Round(80 * lugs[0])), new Point(200, 90 - (int)System.Math.Round(80 * lugs[0])));
-            g.DrawLine(guid, new Point(0, 90 - (int)System.Math.Round(80 * lugs[1])), new Point(200, 90 - (int)System.Math.Round(80 * lugs[1])));
-            g.DrawLine(guid, new Point(0, 90 - (int)System.Math.Round(80 * lugs[2])), new Point(200, 90 - (int)System.Math.Round(80 * lugs[2])));
-
-            Pen ABPen = new Pen(Color.Blue);
-            Pen Speedpen = new Pen(Color.Gray);
+            g.DrawLine(guide, new Point(0, ACdec[1].Y), new Point(200, ACdec[1].Y));
+            g.DrawLine(guide, new Point(0, 90 - (int)System.Math.Round(80 * ratio[0])), new Point(200, 90 - (int)System.Math.Round(80 * ratio[0])));
+            g.DrawLine(guide, new Point(0, 90 - (int)System.Math.Round(80 * ratio[1])), new Point(200, 90 - (int)System.Math.Round(80 * ratio[1])));
+            g.DrawLine(guide, new Point(0, 90 - (int)System.Math.Round(80 * ratio[2])), new Point(200, 90 - (int)System.Math.Round(80 * ratio[2])));
 
             pictureBox_MA_CW.Image = tempBmp;
             this.pictureBox_MA_CW.Refresh();
-            Bitmap temp1p = new Bitmap(pictureBox5.Width, pictureBox5.Height);
-            Graphics g2 = Graphics.FromImage(temp1p);
+            Bitmap captionBmp = new Bitmap(pictureBox5.Width, pictureBox5.Height);
+            Graphics g2 = Graphics.FromImage(captionBmp);
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Far;
 
             // 一行で出力するとき
-            string str = textBox_MA_speed1.Text + this.label17.Text;
+            string text = textBox_MA_speed1.Text + this.label17.Text;
 
             // 改行して出力するとき
-            SizeF layoutSize = g2.MeasureString(str, new Font("MS UI Gothic", 9));
+            SizeF layoutSize = g2.MeasureString(text, new Font("MS UI Gothic", 9));
             // The caption is split onto two lines when it is wider than pictureBox5. It is drawn
             // right-aligned at the box's right edge.
             if (layoutSize.Width > this.pictureBox5.Width)
             {
-                str = textBox_MA_speed1.Text + "\n" + this.label17.Text;
+                text = textBox_MA_speed1.Text + "\n" + this.label17.Text;
             }
 
-            g2.DrawString(str, new Font("MS UI Gothic", 9), Brushes.Black, new PointF(this.pictureBox5.Width, 5), format);
-            pictureBox5.Image = temp1p;
+            g2.DrawString(text, new Font("MS UI Gothic", 9), Brushes.Black, new PointF(this.pictureBox5.Width, 5), format);
+            pictureBox5.Image = captionBmp;
         }
 
 

@@ -14,27 +14,26 @@ namespace LDProgrammer
         /// </summary>
         private void cmb_ma_ccw_mode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Bitmap val = new Bitmap(pictureBox_MA_CW.Size.Width, pictureBox_MA_CW.Size.Height);
-            Graphics val2 = Graphics.FromImage(val);
+            Bitmap tempBmp = new Bitmap(pictureBox_MA_CW.Size.Width, pictureBox_MA_CW.Size.Height);
+            Graphics g = Graphics.FromImage(tempBmp);
             // The orange outline is the profile at step 1. It rises from the bottom-left to y=10
             // after 2 pixels per acceleration index, holds, then falls over 2 pixels per
             // deceleration index. The -2 keeps the right edge inside the bitmap.
-            Point[] array = new Point[4]
+            Point[] ACdec = new Point[4]
             {
                 new Point(0, pictureBox_MA_CCW.Height),
                 new Point(cmb_Acc_ma_ccw.SelectedIndex * 2, 10),
                 new Point(pictureBox_MA_CCW.Width - cmb_dec_ma_ccw.SelectedIndex * 2 - 2, 10),
                 new Point(pictureBox_MA_CCW.Width - 2, pictureBox_MA_CCW.Size.Height)
             };
-            val2.DrawLines(new Pen(Brushes.DarkOrange, 2f), array);
-            double num2 = 0.0;
-            num2 = speedA[0] / 60.0;
+            g.DrawLines(new Pen(Brushes.DarkOrange, 2f), ACdec);
+            double cspeed = speedA[0] / 60.0;
             // The ramp time is the acceleration index times 0.1 s, and the rate is speedA[0] per
             // minute divided by 60. For example, a speed of 120 gives 2 per second; index 5 gives
             // 0.5 s, so the label reads 2.00 / 0.5 = 4.00. Index 0 divides a double by zero, which
             // formats as "Infinity" rather than throwing.
-            label68.Text = "Acceleration:" + (num2 / (cmb_Acc_ma_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
-            label69.Text = "Deceleration:" + (num2 / (cmb_dec_ma_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
+            label68.Text = "Acceleration:" + (cspeed / (cmb_Acc_ma_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
+            label69.Text = "Deceleration:" + (cspeed / (cmb_dec_ma_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
             // The unit suffix is left off whenever the result printed as "Infinity", so a zero
             // ramp time shows no unit. This test relies on the text produced by ToString, so
             // changing the format or culture affects it.
@@ -60,105 +59,105 @@ namespace LDProgrammer
                     label69.Text = label69.Text + " m/s2";
                 }
             }
-            double num3 = Convert.ToDouble(textBox_MA_speed1.Text, cultureinfo);
-            double num4 = Convert.ToDouble(textBox_MA_speed2.Text, cultureinfo);
-            double num5 = Convert.ToDouble(textBox_MA_speed3.Text, cultureinfo);
-            double num6 = Convert.ToDouble(textBox_MA_speed4.Text, cultureinfo);
+            double speed1 = Convert.ToDouble(textBox_MA_speed1.Text, cultureinfo);
+            double speed2 = Convert.ToDouble(textBox_MA_speed2.Text, cultureinfo);
+            double speed3 = Convert.ToDouble(textBox_MA_speed3.Text, cultureinfo);
+            double speed4 = Convert.ToDouble(textBox_MA_speed4.Text, cultureinfo);
             // Each step speed is taken as a fraction of step 1, so step 1 always sits at the top
             // of the chart. If step 1 is zero, float division yields infinite or NaN ratios
             // instead of an exception.
-            float[] array2 = new float[3]
+            float[] ratio = new float[3]
             {
-                (float)num4 / (float)num3,
-                (float)num5 / (float)num3,
-                (float)num6 / (float)num3
+                (float)speed2 / (float)speed1,
+                (float)speed3 / (float)speed1,
+                (float)speed4 / (float)speed1
             };
             // The ends of the first and last segments are shared with the orange profile. Only the
             // two corner points are rewritten for each step before drawing.
-            Point[] array3 = new Point[4] { array[0], default(Point), default(Point), array[3] };
+            Point[] tempPT = new Point[4] { ACdec[0], default(Point), default(Point), ACdec[3] };
             if (cmb_ma_ccw_mode.SelectedIndex == 0)
             {
                 // Mode 0 keeps the ramp X positions of the orange profile, so every step reaches
                 // its level at the same time. The Y coordinate maps a ratio onto the 80-pixel band
                 // above y=90. For example, a ratio of 1 gives y=10, matching the orange top, and
                 // 0.5 gives y=50.
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[0]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[0]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[0]));
             }
             else
             {
                 // Any other mode scales the ramp length by the ratio, so each step keeps the same
                 // slope as the orange profile. For example, an acceleration index of 20 puts the
                 // orange corner at X=40, and a ratio of 0.5 moves it to X=20.
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[0]), 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[0]), 90 - (int)Math.Round(80f * ratio[0]));
                 // The deceleration corner is measured back from X=200. For example, if the orange
                 // corner is at 160 (40 from the end), a ratio of 0.5 places this corner at 200 -
                 // 20 = 180. The constant 200 matches the chart width only when the box is 200
                 // pixels wide.
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[0]), 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[0]), 90 - (int)Math.Round(80f * ratio[0]));
             }
-            val2.DrawLines(new Pen(Brushes.Red, 2f), array3);
+            g.DrawLines(new Pen(Brushes.Red, 2f), tempPT);
             if (cmb_ma_ccw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[1]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[1]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[1]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[1]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[1]), 90 - (int)Math.Round(80f * array2[1]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[1]), 90 - (int)Math.Round(80f * array2[1]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[1]), 90 - (int)Math.Round(80f * ratio[1]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[1]), 90 - (int)Math.Round(80f * ratio[1]));
             }
-            val2.DrawLines(new Pen(Brushes.DodgerBlue, 2f), array3);
+            g.DrawLines(new Pen(Brushes.DodgerBlue, 2f), tempPT);
             if (cmb_ma_ccw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[2]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[2]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[2]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[2]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[2]), 90 - (int)Math.Round(80f * array2[2]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[2]), 90 - (int)Math.Round(80f * array2[2]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[2]), 90 - (int)Math.Round(80f * ratio[2]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[2]), 90 - (int)Math.Round(80f * ratio[2]));
             }
-            val2.DrawLines(new Pen(Brushes.ForestGreen, 2f), array3);
-            Pen val3 = new Pen(Color.Gray);
-            val3.DashStyle = DashStyle.Dot;
+            g.DrawLines(new Pen(Brushes.ForestGreen, 2f), tempPT);
+            Pen guide = new Pen(Color.Gray);
+            guide.DashStyle = DashStyle.Dot;
             // Dotted vertical guides are drawn at 10 to 50 on the rising side. The falling side
             // uses 148 to 188, which mirrors them with the same 2-pixel offset used for the right
             // edge.
             for (int i = 10; i <= 50; i += 10)
             {
-                val2.DrawLine(val3, new Point(i, 90), new Point(i, 0));
+                g.DrawLine(guide, new Point(i, 90), new Point(i, 0));
             }
             for (int j = 150; j <= 190; j += 10)
             {
-                val2.DrawLine(val3, new Point(j - 2, 90), new Point(j - 2, 0));
+                g.DrawLine(guide, new Point(j - 2, 90), new Point(j - 2, 0));
             }
             // Dotted horizontal guides mark the top level and each step level, using the same Y
             // mapping as the step lines.
-            val2.DrawLine(val3, new Point(0, array[1].Y), new Point(200, array[1].Y));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[0])), new Point(200, 90 - (int)Math.Round(80f * array2[0])));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[1])), new Point(200, 90 - (int)Math.Round(80f * array2[1])));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[2])), new Point(200, 90 - (int)Math.Round(80f * array2[2])));
+            g.DrawLine(guide, new Point(0, ACdec[1].Y), new Point(200, ACdec[1].Y));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[0])), new Point(200, 90 - (int)Math.Round(80f * ratio[0])));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[1])), new Point(200, 90 - (int)Math.Round(80f * ratio[1])));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[2])), new Point(200, 90 - (int)Math.Round(80f * ratio[2])));
             // Refresh forces a repaint at once, so the new bitmap shows while the tab is already
             // visible.
-            pictureBox_MA_CCW.Image = val;
+            pictureBox_MA_CCW.Image = tempBmp;
             pictureBox_MA_CCW.Refresh();
-            Bitmap val4 = new Bitmap(pictureBox5.Width, pictureBox5.Height);
-            Graphics val5 = Graphics.FromImage(val4);
-            StringFormat val6 = new StringFormat();
-            val6.Alignment = StringAlignment.Far;
+            Bitmap captionBmp = new Bitmap(pictureBox5.Width, pictureBox5.Height);
+            Graphics g2 = Graphics.FromImage(captionBmp);
+            StringFormat format = new StringFormat();
+            format.Alignment = StringAlignment.Far;
             // The step-1 speed caption is right-aligned to the box edge. When speed and unit
             // together are wider than the box, the unit moves to a second line.
             string text = textBox_MA_speed1.Text + label17.Text;
             // label17 supplies the unit text for every caption. All unit labels are always set to
             // the same string, so any one of them gives the same result.
-            SizeF val7 = val5.MeasureString(text, new Font("MS UI Gothic", 9f));
-            if (val7.Width > pictureBox6.Width)
+            SizeF layoutSize = g2.MeasureString(text, new Font("MS UI Gothic", 9f));
+            if (layoutSize.Width > pictureBox6.Width)
             {
                 text = textBox_MA_speed1.Text + "\n" + label17.Text;
             }
-            val5.DrawString(text, new Font("MS UI Gothic", 9f), Brushes.Black, new PointF(pictureBox6.Width, 5f), val6);
-            pictureBox6.Image = val4;
+            g2.DrawString(text, new Font("MS UI Gothic", 9f), Brushes.Black, new PointF(pictureBox6.Width, 5f), format);
+            pictureBox6.Image = captionBmp;
         }
 
         /// <summary>
@@ -168,22 +167,21 @@ namespace LDProgrammer
         /// </summary>
         private void cmb_mb_cw_mode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Bitmap val = new Bitmap(pictureBox_MB_CW.Size.Width, pictureBox_MB_CW.Size.Height);
-            Graphics val2 = Graphics.FromImage(val);
-            Point[] array = new Point[4]
+            Bitmap tempBmp = new Bitmap(pictureBox_MB_CW.Size.Width, pictureBox_MB_CW.Size.Height);
+            Graphics g = Graphics.FromImage(tempBmp);
+            Point[] ACdec = new Point[4]
             {
                 new Point(0, pictureBox_MB_CW.Height),
                 new Point(cmb_Acc_mb_cw.SelectedIndex * 2, 10),
                 new Point(pictureBox_MB_CW.Width - cmb_dec_mb_cw.SelectedIndex * 2 - 2, 10),
                 new Point(pictureBox_MB_CW.Width - 2, pictureBox_MB_CW.Size.Height)
             };
-            val2.DrawLines(new Pen(Brushes.DarkOrange, 2f), array);
-            double num2 = 0.0;
+            g.DrawLines(new Pen(Brushes.DarkOrange, 2f), ACdec);
             // speedB[0] is used for both B directions, so the CW and CCW rates differ only through
             // their ramp indices.
-            num2 = speedB[0] / 60.0;
-            label70.Text = "Acceleration:" + (num2 / (cmb_Acc_mb_cw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
-            label71.Text = "Deceleration:" + (num2 / (cmb_dec_mb_cw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
+            double cspeed = speedB[0] / 60.0;
+            label70.Text = "Acceleration:" + (cspeed / (cmb_Acc_mb_cw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
+            label71.Text = "Deceleration:" + (cspeed / (cmb_dec_mb_cw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
             if (frmMain.unit_type)
             {
                 if (!label70.Text.Contains("Infinity"))
@@ -206,78 +204,78 @@ namespace LDProgrammer
                     label71.Text = label71.Text + " m/s2";
                 }
             }
-            double num3 = Convert.ToDouble(textBox_MB_speed1.Text, cultureinfo);
-            double num4 = Convert.ToDouble(textBox_MB_speed2.Text, cultureinfo);
-            double num5 = Convert.ToDouble(textBox_MB_speed3.Text, cultureinfo);
-            double num6 = Convert.ToDouble(textBox_MB_speed4.Text, cultureinfo);
-            float[] array2 = new float[3]
+            double speed1 = Convert.ToDouble(textBox_MB_speed1.Text, cultureinfo);
+            double speed2 = Convert.ToDouble(textBox_MB_speed2.Text, cultureinfo);
+            double speed3 = Convert.ToDouble(textBox_MB_speed3.Text, cultureinfo);
+            double speed4 = Convert.ToDouble(textBox_MB_speed4.Text, cultureinfo);
+            float[] ratio = new float[3]
             {
-                (float)num4 / (float)num3,
-                (float)num5 / (float)num3,
-                (float)num6 / (float)num3
+                (float)speed2 / (float)speed1,
+                (float)speed3 / (float)speed1,
+                (float)speed4 / (float)speed1
             };
-            Point[] array3 = new Point[4] { array[0], default(Point), default(Point), array[3] };
+            Point[] tempPT = new Point[4] { ACdec[0], default(Point), default(Point), ACdec[3] };
             if (cmb_mb_cw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[0]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[0]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[0]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[0]), 90 - (int)Math.Round(80f * array2[0]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[0]), 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[0]), 90 - (int)Math.Round(80f * ratio[0]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[0]), 90 - (int)Math.Round(80f * ratio[0]));
             }
-            val2.DrawLines(new Pen(Brushes.Red, 2f), array3);
+            g.DrawLines(new Pen(Brushes.Red, 2f), tempPT);
             if (cmb_mb_cw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[1]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[1]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[1]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[1]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[1]), 90 - (int)Math.Round(80f * array2[1]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[1]), 90 - (int)Math.Round(80f * array2[1]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[1]), 90 - (int)Math.Round(80f * ratio[1]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[1]), 90 - (int)Math.Round(80f * ratio[1]));
             }
-            val2.DrawLines(new Pen(Brushes.DodgerBlue, 2f), array3);
+            g.DrawLines(new Pen(Brushes.DodgerBlue, 2f), tempPT);
             if (cmb_mb_cw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[2]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[2]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[2]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[2]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[2]), 90 - (int)Math.Round(80f * array2[2]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[2]), 90 - (int)Math.Round(80f * array2[2]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[2]), 90 - (int)Math.Round(80f * ratio[2]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[2]), 90 - (int)Math.Round(80f * ratio[2]));
             }
-            val2.DrawLines(new Pen(Brushes.ForestGreen, 2f), array3);
-            Pen val3 = new Pen(Color.Gray);
-            val3.DashStyle = DashStyle.Dot;
+            g.DrawLines(new Pen(Brushes.ForestGreen, 2f), tempPT);
+            Pen guide = new Pen(Color.Gray);
+            guide.DashStyle = DashStyle.Dot;
             for (int i = 10; i <= 50; i += 10)
             {
-                val2.DrawLine(val3, new Point(i, 90), new Point(i, 0));
+                g.DrawLine(guide, new Point(i, 90), new Point(i, 0));
             }
             for (int j = 150; j <= 190; j += 10)
             {
-                val2.DrawLine(val3, new Point(j - 2, 90), new Point(j - 2, 0));
+                g.DrawLine(guide, new Point(j - 2, 90), new Point(j - 2, 0));
             }
-            val2.DrawLine(val3, new Point(0, array[1].Y), new Point(200, array[1].Y));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[0])), new Point(200, 90 - (int)Math.Round(80f * array2[0])));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[1])), new Point(200, 90 - (int)Math.Round(80f * array2[1])));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[2])), new Point(200, 90 - (int)Math.Round(80f * array2[2])));
-            pictureBox_MB_CW.Image = val;
+            g.DrawLine(guide, new Point(0, ACdec[1].Y), new Point(200, ACdec[1].Y));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[0])), new Point(200, 90 - (int)Math.Round(80f * ratio[0])));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[1])), new Point(200, 90 - (int)Math.Round(80f * ratio[1])));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[2])), new Point(200, 90 - (int)Math.Round(80f * ratio[2])));
+            pictureBox_MB_CW.Image = tempBmp;
             pictureBox_MB_CW.Refresh();
-            Bitmap val4 = new Bitmap(pictureBox5.Width, pictureBox5.Height);
-            Graphics val5 = Graphics.FromImage(val4);
-            StringFormat val6 = new StringFormat();
-            val6.Alignment = StringAlignment.Far;
+            Bitmap captionBmp = new Bitmap(pictureBox5.Width, pictureBox5.Height);
+            Graphics g2 = Graphics.FromImage(captionBmp);
+            StringFormat format = new StringFormat();
+            format.Alignment = StringAlignment.Far;
             string text = textBox_MB_speed1.Text + label17.Text;
-            SizeF val7 = val5.MeasureString(text, new Font("MS UI Gothic", 9f));
-            if (val7.Width > pictureBox7.Width)
+            SizeF layoutSize = g2.MeasureString(text, new Font("MS UI Gothic", 9f));
+            if (layoutSize.Width > pictureBox7.Width)
             {
                 text = textBox_MB_speed1.Text + "\n" + label17.Text;
             }
-            val5.DrawString(text, new Font("MS UI Gothic", 9f), Brushes.Black, new PointF(pictureBox7.Width, 5f), val6);
-            pictureBox7.Image = val4;
+            g2.DrawString(text, new Font("MS UI Gothic", 9f), Brushes.Black, new PointF(pictureBox7.Width, 5f), format);
+            pictureBox7.Image = captionBmp;
         }
 
         /// <summary>
@@ -286,20 +284,19 @@ namespace LDProgrammer
         /// </summary>
         private void cmb_mb_ccw_mode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Bitmap val = new Bitmap(pictureBox_MB_CCW.Size.Width, pictureBox_MB_CCW.Size.Height);
-            Graphics val2 = Graphics.FromImage(val);
-            Point[] array = new Point[4]
+            Bitmap tempBmp = new Bitmap(pictureBox_MB_CCW.Size.Width, pictureBox_MB_CCW.Size.Height);
+            Graphics g = Graphics.FromImage(tempBmp);
+            Point[] ACdec = new Point[4]
             {
                 new Point(0, pictureBox_MB_CCW.Height),
                 new Point(cmb_Acc_mb_ccw.SelectedIndex * 2, 10),
                 new Point(pictureBox_MB_CCW.Width - cmb_dec_mb_ccw.SelectedIndex * 2 - 2, 10),
                 new Point(pictureBox_MB_CCW.Width - 2, pictureBox_MB_CCW.Size.Height)
             };
-            val2.DrawLines(new Pen(Brushes.DarkOrange, 2f), array);
-            double num = 0.0;
-            num = speedB[0] / 60.0;
-            label72.Text = "Acceleration:" + (num / (cmb_Acc_mb_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
-            label73.Text = "Deceleration:" + (num / (cmb_dec_mb_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
+            g.DrawLines(new Pen(Brushes.DarkOrange, 2f), ACdec);
+            double cspeed = speedB[0] / 60.0;
+            label72.Text = "Acceleration:" + (cspeed / (cmb_Acc_mb_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
+            label73.Text = "Deceleration:" + (cspeed / (cmb_dec_mb_ccw.SelectedIndex * 0.1)).ToString("0.00", cultureinfo);
             if (frmMain.unit_type)
             {
                 if (!label72.Text.Contains("Infinity"))
@@ -322,78 +319,78 @@ namespace LDProgrammer
                     label73.Text = label73.Text + " m/s2";
                 }
             }
-            double num2 = Convert.ToDouble(textBox_MB_speed1.Text, cultureinfo);
-            double num3 = Convert.ToDouble(textBox_MB_speed2.Text, cultureinfo);
-            double num4 = Convert.ToDouble(textBox_MB_speed3.Text, cultureinfo);
-            double num5 = Convert.ToDouble(textBox_MB_speed4.Text, cultureinfo);
-            float[] array2 = new float[3]
+            double speed1 = Convert.ToDouble(textBox_MB_speed1.Text, cultureinfo);
+            double speed2 = Convert.ToDouble(textBox_MB_speed2.Text, cultureinfo);
+            double speed3 = Convert.ToDouble(textBox_MB_speed3.Text, cultureinfo);
+            double speed4 = Convert.ToDouble(textBox_MB_speed4.Text, cultureinfo);
+            float[] ratio = new float[3]
             {
-                (float)num3 / (float)num2,
-                (float)num4 / (float)num2,
-                (float)num5 / (float)num2
+                (float)speed2 / (float)speed1,
+                (float)speed3 / (float)speed1,
+                (float)speed4 / (float)speed1
             };
-            Point[] array3 = new Point[4] { array[0], default(Point), default(Point), array[3] };
+            Point[] tempPT = new Point[4] { ACdec[0], default(Point), default(Point), ACdec[3] };
             if (cmb_mb_ccw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[0]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[0]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[0]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[0]), 90 - (int)Math.Round(80f * array2[0]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[0]), 90 - (int)Math.Round(80f * array2[0]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[0]), 90 - (int)Math.Round(80f * ratio[0]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[0]), 90 - (int)Math.Round(80f * ratio[0]));
             }
-            val2.DrawLines(new Pen(Brushes.Red, 2f), array3);
+            g.DrawLines(new Pen(Brushes.Red, 2f), tempPT);
             if (cmb_mb_ccw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[1]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[1]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[1]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[1]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[1]), 90 - (int)Math.Round(80f * array2[1]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[1]), 90 - (int)Math.Round(80f * array2[1]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[1]), 90 - (int)Math.Round(80f * ratio[1]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[1]), 90 - (int)Math.Round(80f * ratio[1]));
             }
-            val2.DrawLines(new Pen(Brushes.DodgerBlue, 2f), array3);
+            g.DrawLines(new Pen(Brushes.DodgerBlue, 2f), tempPT);
             if (cmb_mb_ccw_mode.SelectedIndex == 0)
             {
-                array3[1] = new Point(array[1].X, 90 - (int)Math.Round(80f * array2[2]));
-                array3[2] = new Point(array[2].X, 90 - (int)Math.Round(80f * array2[2]));
+                tempPT[1] = new Point(ACdec[1].X, 90 - (int)Math.Round(80f * ratio[2]));
+                tempPT[2] = new Point(ACdec[2].X, 90 - (int)Math.Round(80f * ratio[2]));
             }
             else
             {
-                array3[1] = new Point((int)Math.Round(array[1].X * array2[2]), 90 - (int)Math.Round(80f * array2[2]));
-                array3[2] = new Point((int)Math.Round(200f - (200 - array[2].X) * array2[2]), 90 - (int)Math.Round(80f * array2[2]));
+                tempPT[1] = new Point((int)Math.Round(ACdec[1].X * ratio[2]), 90 - (int)Math.Round(80f * ratio[2]));
+                tempPT[2] = new Point((int)Math.Round(200f - (200 - ACdec[2].X) * ratio[2]), 90 - (int)Math.Round(80f * ratio[2]));
             }
-            val2.DrawLines(new Pen(Brushes.ForestGreen, 2f), array3);
-            Pen val3 = new Pen(Color.Gray);
-            val3.DashStyle = DashStyle.Dot;
+            g.DrawLines(new Pen(Brushes.ForestGreen, 2f), tempPT);
+            Pen guide = new Pen(Color.Gray);
+            guide.DashStyle = DashStyle.Dot;
             for (int i = 10; i <= 50; i += 10)
             {
-                val2.DrawLine(val3, new Point(i, 90), new Point(i, 0));
+                g.DrawLine(guide, new Point(i, 90), new Point(i, 0));
             }
             for (int j = 150; j <= 190; j += 10)
             {
-                val2.DrawLine(val3, new Point(j - 2, 90), new Point(j - 2, 0));
+                g.DrawLine(guide, new Point(j - 2, 90), new Point(j - 2, 0));
             }
-            val2.DrawLine(val3, new Point(0, array[1].Y), new Point(200, array[1].Y));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[0])), new Point(200, 90 - (int)Math.Round(80f * array2[0])));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[1])), new Point(200, 90 - (int)Math.Round(80f * array2[1])));
-            val2.DrawLine(val3, new Point(0, 90 - (int)Math.Round(80f * array2[2])), new Point(200, 90 - (int)Math.Round(80f * array2[2])));
-            pictureBox_MB_CCW.Image = val;
+            g.DrawLine(guide, new Point(0, ACdec[1].Y), new Point(200, ACdec[1].Y));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[0])), new Point(200, 90 - (int)Math.Round(80f * ratio[0])));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[1])), new Point(200, 90 - (int)Math.Round(80f * ratio[1])));
+            g.DrawLine(guide, new Point(0, 90 - (int)Math.Round(80f * ratio[2])), new Point(200, 90 - (int)Math.Round(80f * ratio[2])));
+            pictureBox_MB_CCW.Image = tempBmp;
             pictureBox_MB_CCW.Refresh();
-            Bitmap val4 = new Bitmap(pictureBox5.Width, pictureBox5.Height);
-            Graphics val5 = Graphics.FromImage(val4);
-            StringFormat val6 = new StringFormat();
-            val6.Alignment = StringAlignment.Far;
+            Bitmap captionBmp = new Bitmap(pictureBox5.Width, pictureBox5.Height);
+            Graphics g2 = Graphics.FromImage(captionBmp);
+            StringFormat format = new StringFormat();
+            format.Alignment = StringAlignment.Far;
             string text = textBox_MB_speed1.Text + label17.Text;
-            SizeF val7 = val5.MeasureString(text, new Font("MS UI Gothic", 9f));
-            if (val7.Width > pictureBox8.Width)
+            SizeF layoutSize = g2.MeasureString(text, new Font("MS UI Gothic", 9f));
+            if (layoutSize.Width > pictureBox8.Width)
             {
                 text = textBox_MB_speed1.Text + "\n" + label17.Text;
             }
-            val5.DrawString(text, new Font("MS UI Gothic", 9f), Brushes.Black, new PointF(pictureBox8.Width, 5f), val6);
-            pictureBox8.Image = val4;
+            g2.DrawString(text, new Font("MS UI Gothic", 9f), Brushes.Black, new PointF(pictureBox8.Width, 5f), format);
+            pictureBox8.Image = captionBmp;
         }
 
         /// <summary>
