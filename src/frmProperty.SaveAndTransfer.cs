@@ -34,8 +34,8 @@ namespace LDProgrammer
                             int sd = cb.SubIndex;
                             // The key is the two-digit index and subindex joined by a dash, e.g.
                             // Index 3, SubIndex 23 gives "03-23".
-                            string index = od.ToString("00") + "-" + sd.ToString("00");
-                            property.param[index].value = cb.Get_Value();
+                            string key = od.ToString("00") + "-" + sd.ToString("00");
+                            property.param[key].value = cb.Get_Value();
                         }
                     }
                     catch
@@ -153,8 +153,8 @@ namespace LDProgrammer
                             excombobox cb = (excombobox)item1;
                             int od = cb.Index;
                             int sd = cb.SubIndex;
-                            string index = od.ToString("00") + "-" + sd.ToString("00");
-                            property.param[index].value = cb.Get_Value();
+                            string key = od.ToString("00") + "-" + sd.ToString("00");
+                            property.param[key].value = cb.Get_Value();
                         }
                     }
                     catch
@@ -538,8 +538,8 @@ namespace LDProgrammer
                     if (comboBox_logic.Items.Contains(comboBox_logic.Text))
                     {
                         property.LogicName = comboBox_logic.Text;
-                        var frm = new frmLogicDL_Single(share,property);
-                        frm.ShowDialog();
+                        var dialog = new frmLogicDL_Single(share,property);
+                        dialog.ShowDialog();
                     }
                 }
             }
