@@ -420,6 +420,7 @@ namespace LDProgrammer
             {
                 if (tb.Tag != null) tb.Text = tb.Tag.ToString(); else tb.SelectedIndex = 0;
             }
+            else tb.SelectedIndex = tb.Items.IndexOf(tb.Text);
         }
 
 
